@@ -1,0 +1,248 @@
+using System.Windows.Forms;
+using NationalInstruments.Analysis;
+using NationalInstruments.UI.WindowsForms;
+using NationalInstruments.Analysis.SpectralMeasurements;
+using NPOI.HSSF.UserModel;
+using NPOI.XSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.POIFS.FileSystem;
+using NPOI.Util;
+
+namespace DAQ_Data_Logger
+{
+    public partial class Form1 : Form
+    {
+        #region 设置 switch 窗体置顶
+        /// <summary>
+        /// Setting TopMost to true keeps the window above every window that is not itself topmost;
+        /// false puts it back in normal stacking order.
+        /// </summary>
+        private void FormTopMost(bool en)
+        {
+            this.TopMost = en;
+        }
+        #endregion
+
+        #region 刷新一次语言 多instrument
+        /// <summary>
+        /// Applies Global.Languare to the form, then, for each connected instrument (ConnectFlag 0
+        /// to 3), moves the current cell of its selected slot table to column 0 and redraws all
+        /// four slot tables of that instrument in the new language.
+        /// </summary>
+        private void LanguareRefreshOnce(int index)
+        {
+            int RowNumber = 0;
+            int ColumnNumber = 0;
+
+            // The language is set before the tables are redrawn, so the redraw passes pick up the
+            // new text.
+            SetLanguage(Global.Languare);
+            // The request flag is cleared before the work, so this request is handled only once.
+            Global.LanguareRefreshOnceFlag = false;
+
+            // Array index 0 to 3 picks the instrument. Each block uses that instrument's own
+            // SlotConfigure control, grids and update functions with the matching suffix 1 to 4.
+            if (Global.ConnectFlag[0])
+            {
+                // Only the table on the slot tab selected for this instrument is touched. The
+                // other three slot tables keep their current cell.
+                switch (SlotConfigure1.SelectedIndex)
+                {
+                    case 0:
+                        // CurrentCell is read only when the slot reports at least one channel. A
+                        // grid with no rows has no current cell, so CurrentCell is then null and
+                        // reading RowIndex would throw.
+                        if (Global.ScanSlot1TotalChannel[0] > 0)
+                        {
+                            RowNumber = Slot1dataGridView1.CurrentCell.RowIndex;
+                            ColumnNumber = Slot1dataGridView1.CurrentCell.ColumnIndex;
+                            // Moving the current cell to column 0 of the same row ends any edit in
+                            // progress in another column before the table contents are rewritten.
+                            // The row selection stays the same.
+                            Slot1dataGridView1.CurrentCell = Slot1dataGridView1.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 1:
+                        if (Global.ScanSlot2TotalChannel[0] > 0)
+                        {
+                            RowNumber = Slot2dataGridView1.CurrentCell.RowIndex;
+                            ColumnNumber = Slot2dataGridView1.CurrentCell.ColumnIndex;
+                            Slot2dataGridView1.CurrentCell = Slot2dataGridView1.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 2:
+                        if (Global.ScanSlot3TotalChannel[0] > 0)
+                        {
+                            RowNumber = Slot3dataGridView1.CurrentCell.RowIndex;
+                            ColumnNumber = Slot3dataGridView1.CurrentCell.ColumnIndex;
+                            Slot3dataGridView1.CurrentCell = Slot3dataGridView1.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    // Case 3 shares the default branch, so an index outside 0 to 2 is handled as
+                    // slot 4. This includes -1, which SelectedIndex returns when nothing is
+                    // selected.
+                    case 3:
+                    default:
+                        if (Global.ScanSlot4TotalChannel[0] > 0)
+                        {
+                            RowNumber = Slot4dataGridView1.CurrentCell.RowIndex;
+                            ColumnNumber = Slot4dataGridView1.CurrentCell.ColumnIndex;
+                            Slot4dataGridView1.CurrentCell = Slot4dataGridView1.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                }
+
+                // Control.Invoke runs each update on the thread that owns the form and waits for
+                // it to finish, so the four slots are redrawn in order 1 to 4. If the form's
+                // handle has not been created yet, Invoke throws.
+                this.Invoke(new ScanSlot1UpdateFunctionHandler(ScanSlot1UpdateFunction1), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot2UpdateFunctionHandler(ScanSlot2UpdateFunction1), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot3UpdateFunctionHandler(ScanSlot3UpdateFunction1), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot4UpdateFunctionHandler(ScanSlot4UpdateFunction1), new object[] { Global.Languare });
+            }
+
+            // Same steps for instrument 2, using array index 1.
+            if (Global.ConnectFlag[1])
+            {
+                switch (SlotConfigure2.SelectedIndex)
+                {
+                    case 0:
+                        if (Global.ScanSlot1TotalChannel[1] > 0)
+                        {
+                            RowNumber = Slot1dataGridView2.CurrentCell.RowIndex;
+                            ColumnNumber = Slot1dataGridView2.CurrentCell.ColumnIndex;
+                            Slot1dataGridView2.CurrentCell = Slot1dataGridView2.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 1:
+                        if (Global.ScanSlot2TotalChannel[1] > 0)
+                        {
+                            RowNumber = Slot2dataGridView2.CurrentCell.RowIndex;
+                            ColumnNumber = Slot2dataGridView2.CurrentCell.ColumnIndex;
+                            Slot2dataGridView2.CurrentCell = Slot2dataGridView2.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 2:
+                        if (Global.ScanSlot3TotalChannel[1] > 0)
+                        {
+                            RowNumber = Slot3dataGridView2.CurrentCell.RowIndex;
+                            ColumnNumber = Slot3dataGridView2.CurrentCell.ColumnIndex;
+                            Slot3dataGridView2.CurrentCell = Slot3dataGridView2.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 3:
+                    default:
+                        if (Global.ScanSlot4TotalChannel[1] > 0)
+                        {
+                            RowNumber = Slot4dataGridView2.CurrentCell.RowIndex;
+                            ColumnNumber = Slot4dataGridView2.CurrentCell.ColumnIndex;
+                            Slot4dataGridView2.CurrentCell = Slot4dataGridView2.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                }
+
+                this.Invoke(new ScanSlot1UpdateFunctionHandler(ScanSlot1UpdateFunction2), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot2UpdateFunctionHandler(ScanSlot2UpdateFunction2), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot3UpdateFunctionHandler(ScanSlot3UpdateFunction2), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot4UpdateFunctionHandler(ScanSlot4UpdateFunction2), new object[] { Global.Languare });
+            }
+
+            // Same steps for instrument 3, using array index 2.
+            if (Global.ConnectFlag[2])
+            {
+                switch (SlotConfigure3.SelectedIndex)
+                {
+                    case 0:
+                        if (Global.ScanSlot1TotalChannel[2] > 0)
+                        {
+                            RowNumber = Slot1dataGridView3.CurrentCell.RowIndex;
+                            ColumnNumber = Slot1dataGridView3.CurrentCell.ColumnIndex;
+                            Slot1dataGridView3.CurrentCell = Slot1dataGridView3.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 1:
+                        if (Global.ScanSlot2TotalChannel[2] > 0)
+                        {
+                            RowNumber = Slot2dataGridView3.CurrentCell.RowIndex;
+                            ColumnNumber = Slot2dataGridView3.CurrentCell.ColumnIndex;
+                            Slot2dataGridView3.CurrentCell = Slot2dataGridView3.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 2:
+                        if (Global.ScanSlot3TotalChannel[2] > 0)
+                        {
+                            RowNumber = Slot3dataGridView3.CurrentCell.RowIndex;
+                            ColumnNumber = Slot3dataGridView3.CurrentCell.ColumnIndex;
+                            Slot3dataGridView3.CurrentCell = Slot3dataGridView3.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 3:
+                    default:
+                        if (Global.ScanSlot4TotalChannel[2] > 0)
+                        {
+                            RowNumber = Slot4dataGridView3.CurrentCell.RowIndex;
+                            ColumnNumber = Slot4dataGridView3.CurrentCell.ColumnIndex;
+                            Slot4dataGridView3.CurrentCell = Slot4dataGridView3.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                }
+
+                this.Invoke(new ScanSlot1UpdateFunctionHandler(ScanSlot1UpdateFunction3), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot2UpdateFunctionHandler(ScanSlot2UpdateFunction3), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot3UpdateFunctionHandler(ScanSlot3UpdateFunction3), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot4UpdateFunctionHandler(ScanSlot4UpdateFunction3), new object[] { Global.Languare });
+            }
+
+            // Same steps for instrument 4, using array index 3.
+            if (Global.ConnectFlag[3])
+            {
+                switch (SlotConfigure4.SelectedIndex)
+                {
+                    case 0:
+                        if (Global.ScanSlot1TotalChannel[3] > 0)
+                        {
+                            RowNumber = Slot1dataGridView4.CurrentCell.RowIndex;
+                            ColumnNumber = Slot1dataGridView4.CurrentCell.ColumnIndex;
+                            Slot1dataGridView4.CurrentCell = Slot1dataGridView4.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 1:
+                        if (Global.ScanSlot2TotalChannel[3] > 0)
+                        {
+                            RowNumber = Slot2dataGridView4.CurrentCell.RowIndex;
+                            ColumnNumber = Slot2dataGridView4.CurrentCell.ColumnIndex;
+                            Slot2dataGridView4.CurrentCell = Slot2dataGridView4.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 2:
+                        if (Global.ScanSlot3TotalChannel[3] > 0)
+                        {
+                            RowNumber = Slot3dataGridView4.CurrentCell.RowIndex;
+                            ColumnNumber = Slot3dataGridView4.CurrentCell.ColumnIndex;
+                            Slot3dataGridView4.CurrentCell = Slot3dataGridView4.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                    case 3:
+                    default:
+                        if (Global.ScanSlot4TotalChannel[3] > 0)
+                        {
+                            RowNumber = Slot4dataGridView4.CurrentCell.RowIndex;
+                            ColumnNumber = Slot4dataGridView4.CurrentCell.ColumnIndex;
+                            Slot4dataGridView4.CurrentCell = Slot4dataGridView4.Rows[RowNumber].Cells[0];
+                        }
+                        break;
+                }
+
+                this.Invoke(new ScanSlot1UpdateFunctionHandler(ScanSlot1UpdateFunction4), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot2UpdateFunctionHandler(ScanSlot2UpdateFunction4), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot3UpdateFunctionHandler(ScanSlot3UpdateFunction4), new object[] { Global.Languare });
+                this.Invoke(new ScanSlot4UpdateFunctionHandler(ScanSlot4UpdateFunction4), new object[] { Global.Languare });
+            }
+
+            // The flag is cleared again after every table has been redrawn, so a request raised
+            // while the redraw was running is dropped too.
+            Global.LanguareRefreshOnceFlag = false;
+        }
+        #endregion
+    }
+}
