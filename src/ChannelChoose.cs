@@ -4,9 +4,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.UI;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using NPOI.XSSF.UserModel;
-using NationalInstruments.Analysis.Conversion;
 
 namespace DAQ_Data_Logger
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.VisaNS;
 using System.Data.SqlClient;
 using System.IO.Ports;

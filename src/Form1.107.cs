@@ -8,11 +8,7 @@ using NationalInstruments.VisaNS;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Graphics;
 using NPOI.HSSF.Model;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;

@@ -1,4 +1,3 @@
-using Ivi.Visa;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

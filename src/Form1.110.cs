@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis;
 using System.Globalization;
 using NPOI.HSSF.Util;
 using NationalInstruments.VisaNS;

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;   // DllImport
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Conversion;  //DBl to Date
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;

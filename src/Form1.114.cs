@@ -11,7 +11,6 @@ using NPOI.XSSF.UserModel;
 
 using NationalInstruments.VisaNS;
 
-using FENVITRAEasyScan;
 
 namespace DAQ_Data_Logger
 {

@@ -7,8 +7,6 @@ using System.Data.OleDb;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -6,7 +6,6 @@ using NationalInstruments;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.SignalGeneration;
 
 namespace DAQ_Data_Logger
 {

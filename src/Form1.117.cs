@@ -9,8 +9,6 @@ using NationalInstruments.UI;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using System.Data.OleDb;
 using System.Timers;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.UI;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

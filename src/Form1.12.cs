@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using NationalInstruments.Analysis.Math;
 using System.IO.Ports;
 using System.Threading;

@@ -8,7 +8,6 @@ using NPOI.XSSF.UserModel; //EXCEL NPOI.dll
 using System.Threading;
 using System.Data.OleDb;
 using NationalInstruments.UI;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using System.Security.Cryptography;
 
 namespace DAQ_Data_Logger

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

@@ -2,10 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Forms;
 
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.UI;
 
 

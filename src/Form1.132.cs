@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using NationalInstruments.VisaNS;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
 
 
 namespace DAQ_Data_Logger

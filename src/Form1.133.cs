@@ -6,10 +6,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ExcelFile;
 using System.Data.Odbc;
-using Excel;
-using DAQ_Data_Logger_Setting;
 using HSSFSheet = NPOI.HSSF.UserModel.HSSFSheet;
 using HSSFWorkbook = NPOI.HSSF.UserModel.HSSFWorkbook;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
@@ -18,14 +15,11 @@ using NPOI.SS.UserModel;
 using System.Globalization;
 using System.Timers;
 using NationalInstruments.VisaNS;//VISA
-using NationalInstruments.Controls;
 using System.Net.Mail;
 
 using NationalInstruments.UI;
 
 using NationalInstruments.UI.WindowsForms;
-using DAQ_Data_Logger.Driver.FuncGen;
-using DAQ_Data_Logger.Driver.DAQ;
 
 using Color = System.Drawing.Color;
 

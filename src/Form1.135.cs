@@ -29,21 +29,7 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Extractor;
 
 using NationalInstruments;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Files;
-using NationalInstruments.Analysis.Dsp.ComplexFrequency;
-using NationalInstruments.Analysis.Dsp.Windows;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Spectral;
-using NationalInstruments.Analysis.Spectral.Windows;
-using NationalInstruments.Analysis.Statistics;
-using NationalInstruments.Analysis.Signals;
-using NationalInstruments.NetworkVariable.WindowsForms;
-using NationalInstruments.Analysis;
 
 
 using MessageBox = System.Windows.Forms.MessageBox;

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 
 using System.Data.OleDb;
-using SocketExampleTCPIP;
 
 
 using NationalInstruments.VisaNS;
@@ -22,7 +21,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
 
 namespace DAQ_Data_Logger
 {

@@ -4,8 +4,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.VisaNS;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 using System.Windows.Forms;
 using System.Globalization;
 

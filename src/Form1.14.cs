@@ -7,8 +7,6 @@ using NationalInstruments.VisaNS;
 using Microsoft.Win32;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 using System.Globalization;
 
 namespace DAQ_Data_Logger

@@ -8,7 +8,6 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.Streaming;
 using System.Drawing.Drawing2D;
-using NationalInstruments.Common;
 
 namespace DAQ_Data_Logger
 {

@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using NationalInstruments.VisaNS;
 using System.Data.OleDb;
-using NationalInstruments.Examples.MultipleDisplay;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis;
 //Add For Excel
 //使用代表 Excel 活頁簿內所有方法及屬性的類別
 using NPOI.SS.UserModel;
@@ -18,8 +16,6 @@ using NPOI.XSSF.UserModel;
 using NPOI.HPSF;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using NationalInstruments.Analysis.MathUtility;
-using NationalInstruments.Analysis.SignalGeneration;
 
 
 

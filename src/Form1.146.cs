@@ -11,10 +11,7 @@ using System.Xml.Serialization;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.SpectralMeasurements;
 
 using System.Resources;
 

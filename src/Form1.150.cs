@@ -8,23 +8,11 @@ using System.IO.Ports;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments;
-using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.ManipulationInterfaces;
-using NationalInstruments.Analysis.Dynamic;
-using NationalInstruments.Analysis.Dynamic.Preprocessing;
-using NationalInstruments.Analysis.Dynamic.Filters;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Common;
 
 using System.Xml.XPath;
 

@@ -6,8 +6,6 @@ using NationalInstruments.VisaNS;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Statistics;
 
 
 namespace DAQ_Data_Logger

@@ -22,10 +22,8 @@ using NPOI.SS.UserModel;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using NationalInstruments.Analysis.Statistics;
 using NPOI.XSSF;
 
-using NationalInstruments.Analysis.Dsp.Filters;
 
 namespace DAQ_Data_Logger
 {

@@ -8,7 +8,6 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NationalInstruments.Analysis;
 
 namespace DAQ_Data_Logger
 {

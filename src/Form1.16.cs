@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using NationalInstruments.Analysis;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;

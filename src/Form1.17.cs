@@ -8,10 +8,8 @@ using NationalInstruments.UI.WindowsForms;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NPOI.SS.UserModel;
 using Application = System.Windows.Forms.Application;
-using Label = NationalInstruments.UI.Label;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 

@@ -8,16 +8,7 @@ using NationalInstruments;
 using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp.ComplexTransforms;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Math.Functions;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.SpectralMeasurements;
-using NationalInstruments.Analysis.Signals;
-using NationalInstruments.Analysis.Statistics;
 using System.Diagnostics;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
@@ -29,7 +20,6 @@ using NPOI.SS.Formula;
 using NPOI.SS.Formula.Eval;
 using NPOI.Util;
 using NPOI.HSSF.Extractor;
-using NPOI.Util.IO;
 
 namespace DAQ_Data_Logger
 {

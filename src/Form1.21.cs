@@ -6,7 +6,6 @@ using System.Resources;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments;
-using NationalInstruments.UI.ComponentModel;
 
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp;
 
 namespace DAQ_Data_Logger
 { 

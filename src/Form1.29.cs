@@ -10,7 +10,6 @@ using System.Drawing.Drawing2D;
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.VisaNS;
 
 using System.Configuration;

@@ -8,12 +8,9 @@ using Microsoft.Win32;
 using System.IO.Ports;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.VisaNS;
 using NationalInstruments;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Statistics;
-using NationalInstruments.Analysis.Monitoring;
 
 namespace DAQ_Data_Logger
 {    

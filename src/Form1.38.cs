@@ -13,8 +13,6 @@ using System.Media;
 //-----/usb agilent/-----
 using NationalInstruments.VisaNS;
 
-using DAQ_Data_Logger.SetDlg;
-using DAQ_Data_Logger.SetDlg.Slot4;
 
 namespace DAQ_Data_Logger
 {

@@ -5,12 +5,7 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NationalInstruments.VisaNS;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.SignalGeneration;
 
 namespace DAQ_Data_Logger
 {

@@ -11,12 +11,7 @@ using NationalInstruments.UI.WindowsForms;
 
 using System.Drawing.Drawing2D;
 
-using NationalInstruments.Analysis.Consumers;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis;
 
 using System.Data.SqlClient;
 

@@ -6,7 +6,6 @@ using System.Threading;
 
 using System.Runtime.InteropServices;
 
-using Post_Process_Dialog;
 
 using NationalInstruments.VisaNS;
 
@@ -20,10 +19,6 @@ using NPOI.HSSF.Util;
 using NPOI.SS.Util;
 using NPOI.HSSF.UserModel;
 
-using NationalInstruments.Analysis.Databoard;//2014/11/24-add Export Waveform Graph Data
-using NationalInstruments.Analysis.Databoard.Columns;//2014/11/24-add Export Waveform Graph Data
-using NationalInstruments.Analysis.SignalGeneration;
-using ExtendedDataType;
 using NationalInstruments.Analysis.Math;
 
 namespace DAQ_Data_Logger

@@ -6,9 +6,6 @@ using NationalInstruments.UI;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using NPOI.HSSF.Util;
-using NationalInstruments.Analysis.SpectralMeasurements;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
 
 

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.SignalGeneration;
-using NationalInstruments.Analysis.Dsp.Filters;			// for filters
-using Measure;
 
 namespace DAQ_Data_Logger
 {

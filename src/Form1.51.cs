@@ -6,11 +6,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.SpectralMeasurements;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Monitoring;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Math;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

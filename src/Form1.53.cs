@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using NPOI.HSSF.UserModel;

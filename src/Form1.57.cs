@@ -6,8 +6,6 @@ using System.Data.Common;
 using System.Data.SqlTypes;
 using System.Data.OleDb;
 
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.IO.Ports;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using InstrumentDriver;
 
 using NationalInstruments.Analysis.Math;
 

@@ -6,7 +6,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Resources;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;

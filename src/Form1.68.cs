@@ -15,11 +15,7 @@ using NPOI.HPSF;
 using NPOI.POIFS;
 using NPOI.Util;
 using System.Data.OleDb;
-using NationalInstruments.Analysis;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
-using NationalInstruments.Analysis.Dsp.ComplexFilters;
  
 namespace DAQ_Data_Logger
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using NationalInstruments.VisaNS;
-using NationalInstruments.Analysis.Monitoring;
 using System.Net.Sockets;
 namespace DAQ_Data_Logger
 {

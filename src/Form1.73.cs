@@ -6,7 +6,6 @@ using NationalInstruments.UI.WindowsForms;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SignalGeneration;
 
 namespace DAQ_Data_Logger
 {

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
-using NationalInstruments.UI.Internal;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form

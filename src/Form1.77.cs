@@ -4,10 +4,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp.Filters;
 
 
 namespace DAQ_Data_Logger

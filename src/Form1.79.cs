@@ -8,8 +8,6 @@ using System.Runtime.ConstrainedExecution;
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using DAQ_Data_Logger.Add_Setting;
-using DAQ_Data_Logger.Add_Scan_List;
 using NationalInstruments.VisaNS;
 
 namespace DAQ_Data_Logger

@@ -7,10 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using NationalInstruments;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.SpectralMeasurements;
 
 using NationalInstruments.VisaNS;
 
@@ -25,7 +22,6 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 
-using DMMDriver;
 
 
 

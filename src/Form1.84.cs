@@ -12,13 +12,8 @@ using System.Xml.Serialization;
 using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.Conversion;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Monitoring;
 using Microsoft.Win32;
-using NationalInstruments.Analysis.SpectralMeasurements;
 
 
 namespace DAQ_Data_Logger

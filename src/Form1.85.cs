@@ -4,23 +4,17 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Runtime.InteropServices;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.VisaNS;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.UI.Internal;
 using System.Drawing.Imaging;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using ExcelDataReader;
 using System.Configuration.Internal;
-using NationalInstruments.UI.Internal.WindowAdapting;
 using Microsoft.Win32;
 using System.Globalization;
 using System.Data.SqlClient;
-using LiveCharts.Wpf.Charts.Base;
-using NationalInstruments.Analysis;
 
 namespace DAQ_Data_Logger
 {

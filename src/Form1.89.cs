@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NationalInstruments.UI.WindowsForms;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.UI;
 
 namespace DAQ_Data_Logger

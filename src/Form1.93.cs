@@ -8,8 +8,6 @@ using System.Diagnostics; //偵錯模式
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using NationalInstruments.VisaNS;
-using NationalInstruments.Analysis;
-using NationalInstruments.Analysis.SignalGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Security.Cryptography;

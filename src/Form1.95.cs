@@ -5,7 +5,6 @@ using NationalInstruments.UI;           // for WaveformGraph Control
 using NationalInstruments.UI.WindowsForms;
 using System.Globalization;             // for Format String, it represent User message Format
 using NationalInstruments.VisaNS;       // for RS232 , USB Port, it can't blocking when read data.
-using NationalInstruments.Analysis.Dsp.ComplexMath;
 //for new list
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;

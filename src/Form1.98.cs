@@ -27,7 +27,6 @@ using System.Xml.Serialization;
 using System.Data.OleDb;
 
 
-using GlobalLibrary;
 
 
 namespace DAQ_Data_Logger

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using NIVisaSample;
 using System.Globalization;
 using NationalInstruments.Analysis.Math;
 using NPOI.HSSF.UserModel;

@@ -5,7 +5,6 @@ using NationalInstruments.VisaNS;
 using NationalInstruments.UI;
 using DAQ_Data_Logger.Properties;
 using NationalInstruments.Analysis.Math;
-using NationalInstruments.Analysis.Dsp;
 
 using NPOI.HSSF.UserModel;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NationalInstruments.Analysis.Dsp;
-using NationalInstruments.Common;
 using NationalInstruments.UI;
-using NationalInstruments.Analysis.Dsp.Filters;
 using NationalInstruments.UI.WindowsForms;
 
 namespace DAQ_Data_Logger
