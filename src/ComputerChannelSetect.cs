@@ -162,4 +162,16 @@ namespace DAQ_Data_Logger
         }
 
     }
+
+    /// <summary>
+    /// Calculated channel types (ComputerCHPara.Type) that read channel A only: 1/A, A*A, SQRT(A)
+    /// and 5TH Order(A), the types written with a NULL channel B (Form1.4.cs).
+    /// </summary>
+    public static class MeasurementType
+    {
+        public const int ReadHourMin = 4;
+        public const int ReadHourMinSec = 5;
+        public const int ReadHour = 6;
+        public const int ReadHourMin_Max = 12;
+    }
 }

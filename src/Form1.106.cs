@@ -658,23 +658,5 @@ namespace DAQ_Data_Logger
             }
         }
 
-        /// <summary>
-        /// Each grid SlotXdataGridViewN is read by handler cbSlotX_TextChangedN. When grids are
-        /// added or renamed, the handler, the grid field and the save index N-1 must stay matched,
-        /// or a handler will read one grid's current cell while validating another grid's editor.
-        /// </summary>
-        private System.Windows.Forms.DataGridView Slot2dataGridView1;
-        private System.Windows.Forms.DataGridView Slot3dataGridView1;
-        private System.Windows.Forms.DataGridView Slot4dataGridView1;
-        private System.Windows.Forms.DataGridView Slot2dataGridView2;
-        private System.Windows.Forms.DataGridView Slot3dataGridView2;
-        private System.Windows.Forms.DataGridView Slot4dataGridView2;
-        private System.Windows.Forms.DataGridView Slot2dataGridView3;
-        private System.Windows.Forms.DataGridView Slot3dataGridView3;
-        private System.Windows.Forms.DataGridView Slot4dataGridView3;
-        private System.Windows.Forms.DataGridView Slot1dataGridView4;
-        private System.Windows.Forms.DataGridView Slot2dataGridView4;
-        private System.Windows.Forms.DataGridView Slot3dataGridView4;
-        private System.Windows.Forms.DataGridView Slot4dataGridView4;
     }
 }

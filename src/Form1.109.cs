@@ -6,10 +6,6 @@ namespace DAQ_Data_Logger
 {  
     public partial class Form1 : Form
     {
-        private ToolStripComboBox Monitor1ChanneltoolStripComboBox;
-        private DataGridView Slot2dataGridView1;
-        private DataGridView Slot2dataGridView2;
-        private ToolStripComboBox Monitor2ChanneltoolStripComboBox;
         /// Data Grid View 1
         private void Slot2dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {

@@ -510,7 +510,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot1dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.Slot1dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot1dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot1dataGridView1.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot1dataGridView1.Name = "Slot1dataGridView1";
             this.Slot1dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.Slot1dataGridView1.RowTemplate.Height = 24;
@@ -524,11 +524,11 @@ namespace DAQ_Data_Logger
             this.Slot1dataGridView1.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot1dataGridView_RowContextMenuStripNeeded);
             this.Slot1dataGridView1.SelectionChanged += new System.EventHandler(this.Slot1dataGridView1_SelectionChanged);
             this.Slot1dataGridView1.SizeChanged += new System.EventHandler(this.Slot1dataGridView1_SizeChanged);
-            resources.ApplyResources(this.contextMenuStrip1, "ContextMenuStrip1");
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            resources.ApplyResources(this.ContextMenuStrip1, "ContextMenuStrip1");
+            this.ContextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.CopyToolStripMenuItem,
             this.PasteToolStripMenuItem});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.ContextMenuStrip1.Name = "contextMenuStrip1";
             this.CopyToolStripMenuItem.Name = "CopyToolStripMenuItem";
             resources.ApplyResources(this.CopyToolStripMenuItem, "CopyToolStripMenuItem");
             this.PasteToolStripMenuItem.Name = "PasteToolStripMenuItem";
@@ -550,7 +550,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot2dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.Slot2dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot2dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot2dataGridView1.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot2dataGridView1.MultiSelect = false;
             this.Slot2dataGridView1.Name = "Slot2dataGridView1";
             this.Slot2dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
@@ -676,7 +676,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot1dataGridView2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
             this.Slot1dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot1dataGridView2.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot1dataGridView2.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot1dataGridView2.Name = "Slot1dataGridView2";
             this.Slot1dataGridView2.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.Slot1dataGridView2.RowTemplate.Height = 24;
@@ -707,7 +707,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot2dataGridView2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle6;
             this.Slot2dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot2dataGridView2.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot2dataGridView2.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot2dataGridView2.MultiSelect = false;
             this.Slot2dataGridView2.Name = "Slot2dataGridView2";
             this.Slot2dataGridView2.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;

@@ -10,11 +10,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private ToolStripComboBox Monitor1ChanneltoolStripComboBox;
-        private DataGridView Slot4dataGridView1;
-        private DataGridView Slot4dataGridView2;
-        private ToolStripComboBox Monitor2ChanneltoolStripComboBox;
-
         /// <summary>
         /// Handles a selection change in a combo box cell of the first Slot 4 grid. The column of
         /// the current cell decides which setting changed: 3 function, 4 range, 5 AC filter, 11

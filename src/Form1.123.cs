@@ -8,15 +8,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private string[] FunctionString;
-        private string[] FunctionCHTString;
-        private string[] FunctionCHSString;
-
-        private System.Windows.Forms.ToolStripComboBox Monitor1ChanneltoolStripComboBox;
-        private System.Windows.Forms.DataGridView Slot2dataGridView1;
-        private System.Windows.Forms.DataGridView Slot2dataGridView2;
-        private System.Windows.Forms.ToolStripComboBox Monitor2ChanneltoolStripComboBox;
-
         /// <summary>
         /// Handles clicks in the first Slot 2 channel table. Column 0 switches the channel on or
         /// off, column 7 switches scaling, column 6 opens the advanced form for the row's function,

@@ -18,17 +18,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private string[] FunctionString;
-        private string[] FunctionCHTString;
-        private string[] FunctionCHSString;
-        private string[] ComputerFunctionString;
-        private ToolStripComboBox Monitor1ChanneltoolStripComboBox;
-        private DataGridView Slot4dataGridView1;
-        private DataGridView Slot3dataGridView3;
-        private DataGridView Slot3dataGridView4;
-        private ToolStripComboBox Monitor3ChanneltoolStripComboBox;
-        private ToolStripComboBox Monitor4ChanneltoolStripComboBox;
-
         /// <summary>
         /// Handles clicks in the third slot-3 grid. Column 0 switches a channel on or off, 7
         /// toggles scaling, 6 opens the measurement setup dialog and 15 the alarm dialog.

@@ -855,30 +855,5 @@ namespace DAQ_Data_Logger
         #endregion
         //////////////////////////////////////////////////////////////////////////
         
-        private TabControl SlotConfigure1;
-        /// <summary>
-        /// Each tab control N owns the four grids named SlotXdataGridViewN, one per slot X. The
-        /// handlers rely on this naming to pick the array element N-1.
-        /// </summary>
-        private DataGridView Slot1dataGridView1;
-        private DataGridView Slot2dataGridView1;
-        private DataGridView Slot3dataGridView1;
-        private DataGridView Slot4dataGridView1;
-        private ToolStripMenuItem CopyToolStripMenuItem;
-        private TabControl SlotConfigure2;
-        private DataGridView Slot1dataGridView2;
-        private DataGridView Slot2dataGridView2;
-        private DataGridView Slot3dataGridView2;
-        private DataGridView Slot4dataGridView2;
-        private TabControl SlotConfigure3;
-        private DataGridView Slot1dataGridView3;
-        private DataGridView Slot2dataGridView3;
-        private DataGridView Slot3dataGridView3;
-        private DataGridView Slot4dataGridView3;
-        private TabControl SlotConfigure4;
-        private DataGridView Slot1dataGridView4;
-        private DataGridView Slot2dataGridView4;
-        private DataGridView Slot3dataGridView4;
-        private DataGridView Slot4dataGridView4;
     }
 }

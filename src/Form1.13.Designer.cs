@@ -443,7 +443,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot1dataGridView4.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.Slot1dataGridView4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot1dataGridView4.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot1dataGridView4.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot1dataGridView4.Name = "Slot1dataGridView4";
             this.Slot1dataGridView4.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.Slot1dataGridView4.RowTemplate.Height = 24;
@@ -480,7 +480,7 @@ namespace DAQ_Data_Logger
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Slot2dataGridView4.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.Slot2dataGridView4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Slot2dataGridView4.ContextMenuStrip = this.contextMenuStrip1;
+            this.Slot2dataGridView4.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot2dataGridView4.MultiSelect = false;
             this.Slot2dataGridView4.Name = "Slot2dataGridView4";
             this.Slot2dataGridView4.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;

@@ -11,28 +11,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private System.Windows.Forms.ToolStripLabel ScanIntervaltoolStripLabel;
-
-        private System.Windows.Forms.NumericUpDown LogIntervalSec1NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalMin1NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalHour1NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalms1NumericUpDown;
-
-        private System.Windows.Forms.NumericUpDown LogIntervalms2NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalSec2NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalMin2NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalHour2NumericUpDown;
-
-        private System.Windows.Forms.NumericUpDown LogIntervalms3NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalSec3NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalMin3NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalHour3NumericUpDown;
-
-        private System.Windows.Forms.NumericUpDown LogIntervalms4NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalSec4NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalMin4NumericUpDown;
-        private System.Windows.Forms.NumericUpDown LogIntervalHour4NumericUpDown;
-
         private void LogIntervalSec3NumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             int NumTemp = 0;

@@ -45,15 +45,6 @@ namespace DAQ_Data_Logger
     {
         #region  ================Scan End Method================  
         #region  ================Multi-modes================
-        private System.Windows.Forms.ToolStripLabel ScanEndMethodtoolStripLabel;
-        private System.Windows.Forms.NumericUpDown ScanEndDurationHour1NumericUpDown;
-        private System.Windows.Forms.RadioButton ScanEndDuration1RadioButton;
-        private System.Windows.Forms.NumericUpDown ScanEndDurationHour2NumericUpDown;
-        private System.Windows.Forms.RadioButton ScanEndDuration2RadioButton;
-        private System.Windows.Forms.NumericUpDown ScanEndDurationHour3NumericUpDown;
-        private System.Windows.Forms.RadioButton ScanEndDuration3RadioButton;
-        private System.Windows.Forms.NumericUpDown ScanEndDurationHour4NumericUpDown;
-        private System.Windows.Forms.RadioButton ScanEndDuration4RadioButton;
         /// <summary>
         /// Hour for mode 1, which is slot 0 of every Global duration and end-time array. Controls 1
         /// to 4 map to slots 0 to 3. A value is stored only if it lies in 0 to 99. Every failure

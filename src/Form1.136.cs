@@ -11,21 +11,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private ToolStripLabel ScanEndMethodtoolStripLabel;
-        private NumericUpDown ScanEndDurationMin1NumericUpDown;
-        private RadioButton ScanEndDuration1RadioButton;
-
-        private NumericUpDown ScanEndDurationMin2NumericUpDown;
-        private RadioButton ScanEndDuration2RadioButton;
-
-        private NumericUpDown ScanEndDurationMin3NumericUpDown;
-        private RadioButton ScanEndDuration3RadioButton;
-
-        private NumericUpDown ScanEndDurationMin4NumericUpDown;
-        private RadioButton ScanEndDuration4RadioButton;
-
-
-
         /// <summary>
         /// Fires on every change of scan 1's minute box. Only a value from 0 to 59 is stored. Any
         /// other value, or any exception, puts the box back to the last stored minute and rebuilds

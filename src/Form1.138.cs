@@ -28,40 +28,6 @@ namespace DAQ_Data_Logger
 	{
 
 
-		private CheckBox GraphPriXScaleAuto1CheckBox;
-
-		private TextBox GraphXScaleHighScale1TextBox;
-
-		private TextBox GraphXScaleLowScale1TextBox;
-
-		private WaveformGraph waveformGraph1;
-
-		private CheckBox GraphPriXScaleAuto2CheckBox;
-
-		private TextBox GraphXScaleHighScale2TextBox;
-
-		private TextBox GraphXScaleLowScale2TextBox;
-
-		private WaveformGraph waveformGraph2;
-
-		private CheckBox GraphPriXScaleAuto3CheckBox;
-
-		private TextBox GraphXScaleHighScale3TextBox;
-
-		private TextBox GraphXScaleLowScale3TextBox;
-
-		private WaveformGraph waveformGraph3;
-
-		private CheckBox GraphPriXScaleAuto4CheckBox;
-
-		private TextBox GraphXScaleHighScale4TextBox;
-
-		private TextBox GraphXScaleLowScale4TextBox;
-
-		private WaveformGraph waveformGraph4;
-		
-
-
 		/// <summary>
 		/// Builds either a :calc:math command for a computed channel or, when onlylist is true,
 		/// only its bare channel list. Sources are the channels picked from slots 1 to 3 for entry

@@ -11,22 +11,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private CheckBox GraphPriYScaleAuto1CheckBox;
-        private TextBox GraphPriYScaleHighScale1TextBox;
-        private TextBox GraphPriYScaleLowScale1TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph1;
-        private CheckBox GraphPriYScaleAuto2CheckBox;
-        private TextBox GraphPriYScaleHighScale2TextBox;
-        private TextBox GraphPriYScaleLowScale2TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-        private CheckBox GraphPriYScaleAuto3CheckBox;
-        private TextBox GraphPriYScaleHighScale3TextBox;
-        private TextBox GraphPriYScaleLowScale3TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-        private CheckBox GraphPriYScaleAuto4CheckBox;
-        private TextBox GraphPriYScaleHighScale4TextBox;
-        private TextBox GraphPriYScaleLowScale4TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph4;
         /// <summary>
         /// Handles the auto-scale checkbox for chart 1, which uses slot 0 of the Global arrays;
         /// charts 2 to 4 use slots 1 to 3. Checked hands the Y axis to AutoScaleExact and locks the

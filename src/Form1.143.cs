@@ -25,41 +25,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private CheckBox GraphPriXScaleAuto1CheckBox;
-        private TextBox GraphXScaleHighScale1TextBox;
-        private TextBox GraphXScaleLowScale1TextBox;
-        private WaveformGraph waveformGraph1;
-        private TextBox HisPriCursorClass1TextBox;
-        private Label HisPriCursorClass1Label;
-        private Label HisPriCursorValue1Label;
-        private TextBox HisPriCursorValue1TextBox;
-        private ToolStripButton HisPriXCursor1ToolStripButton;
-        private ToolStripButton HisPanX1ToolStripButton;
-        private ToolStripButton HisZoomX1ToolStripButton;
-        private NumericUpDown HistogramBins1NumericUpDown;
-        private CheckBox HistogramEnable1CheckBox;
-        private ScatterGraph scatterGraph1;
-        private XYCursor HisX1Cursor1;
-        private XAxis HistogramXAxis1;
-        private CheckBox GraphPriXScaleAuto2CheckBox;
-        private TextBox GraphXScaleHighScale2TextBox;
-        private TextBox GraphXScaleLowScale2TextBox;
-        private WaveformGraph waveformGraph2;
-        private NumericUpDown HistogramBins2NumericUpDown;
-        private CheckBox HistogramEnable2CheckBox;
-        private CheckBox GraphPriXScaleAuto3CheckBox;
-        private TextBox GraphXScaleHighScale3TextBox;
-        private TextBox GraphXScaleLowScale3TextBox;
-        private WaveformGraph waveformGraph3;
-        private NumericUpDown HistogramBins3NumericUpDown;
-        private CheckBox HistogramEnable3CheckBox;
-        private CheckBox GraphPriXScaleAuto4CheckBox;
-        private TextBox GraphXScaleHighScale4TextBox;
-        private TextBox GraphXScaleLowScale4TextBox;
-        private WaveformGraph waveformGraph4;
-        private NumericUpDown HistogramBins4NumericUpDown;
-        private CheckBox HistogramEnable4CheckBox;
-
         /// <summary>
         /// Handles a pan on channel 1's graph. While that channel is not scanning, the new X range
         /// is kept inside the recorded span held in GraphXScaleLowScaleSave and

@@ -23,18 +23,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        Int64[] ReadScanCountMax = new Int64[Global.SubForm1Max];
-        private DataGridView ScanData1dataGridView;
-        private ToolStripTextBox LogViewPageToolStripTextBox1;
-        private ToolStripTextBox LogViewPage1ToolStripTextBox1;
-        private ToolStripTextBox LogViewPageToolStripTextBox2;
-        private ToolStripTextBox LogViewPage1ToolStripTextBox2;
-        private DataGridView ScanData3dataGridView;
-        private ToolStripTextBox LogViewPageToolStripTextBox3;
-        private ToolStripTextBox LogViewPage1ToolStripTextBox3;
-        private DataGridView ScanData4dataGridView;
-
-
         /// <summary>
         /// Header text and font are set again on every paint, so a language change takes effect on
         /// the next repaint without rebuilding the grid. Columns 0 to 9 must exist. Languare 1

@@ -148,7 +148,7 @@ namespace DAQ_Data_Logger
         /// resistance is offered (ohm4 == 1), and the display language. An unknown cardmodel
         /// returns the two columns with no rows.
         /// </summary>
-        public static DataTable GetFunctionTable(int cardmodel, int curr, int ohm4, int lang)
+        public DataTable GetFunctionTable(int cardmodel, int curr, int ohm4, int lang)
         {
             DataTable DT = new DataTable();           
             DataColumn DF  = new DataColumn("FunctionDisp", System.Type.GetType("System.String"));
@@ -513,7 +513,7 @@ namespace DAQ_Data_Logger
         /// resistance, 11 CAP. These are not the FunctionVal positions built by GetFunctionTable,
         /// where DCV is "2". RangeVal "0" is always "Auto" for the listed functions.
         /// </summary>
-        public static DataTable GetRangeTable(int func)
+        public DataTable GetRangeTable(int func)
         {
             DataTable DT = new DataTable();
             DataColumn DF = new DataColumn("RangeDisp", System.Type.GetType("System.String"));
@@ -638,7 +638,7 @@ namespace DAQ_Data_Logger
         /// filter speeds, and the time intervals labelled for 34980 DINA/LOG_A. Any other func gets
         /// a single "NONE" row.
         /// </summary>
-        public static DataTable GetSpeedTable(int func)
+        public DataTable GetSpeedTable(int func)
         {
             DataTable DT = new DataTable();
             DataColumn DF = new DataColumn("SpeedDisp", System.Type.GetType("System.String"));
@@ -719,7 +719,7 @@ namespace DAQ_Data_Logger
         /// The list is the same whatever func is passed. Only lang changes the text, and the values
         /// "0" to "3" mean the same in every language.
         /// </summary>
-        public static DataTable GetAlarmModeTable(int func, int lang)
+        public DataTable GetAlarmModeTable(int func, int lang)
         {
             DataTable DT = new DataTable();
             DataColumn DF = new DataColumn("AlarmModeDisp", System.Type.GetType("System.String"));
@@ -760,7 +760,7 @@ namespace DAQ_Data_Logger
         /// The result is the same for every func. There are four hardware alarm outputs, numbered
         /// "0" to "3" for display names 1 to 4.
         /// </summary>
-        public static DataTable GetAlarmOutTable(int func, int lang)
+        public DataTable GetAlarmOutTable(int func, int lang)
         {
             DataTable DT = new DataTable();
             DataColumn DF = new DataColumn("AlarmOutDisp", System.Type.GetType("System.String"));
@@ -800,7 +800,7 @@ namespace DAQ_Data_Logger
         /// Every column, including Date, Time and ABSTime, is typed as string, so values are stored
         /// as text and not as date or number types.
         /// </summary>
-        public static DataTable GetDataLogTable()
+        public DataTable GetDataLogTable()
         {
             DataTable DT = new DataTable
             {

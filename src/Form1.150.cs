@@ -38,24 +38,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private ToolStripComboBox LogViewPageMaxNumberToolStripComboBox1;
-        private ToolStripComboBox LogViewPageMaxNumber1ToolStripComboBox1;
-        private ToolStripComboBox LogViewPageMaxNumberToolStripComboBox2;
-        private ToolStripComboBox LogViewPageMaxNumber1ToolStripComboBox2;
-        private ToolStripComboBox LogViewPageMaxNumberToolStripComboBox3;
-        private ComboBox SecCursorChannel3ComboBox;
-        private ComboBox PriCursorChannel3ComboBox;
-        private ToolStripComboBox LogViewPageMaxNumber1ToolStripComboBox3;
-        private ComboBox HistogramChannel3ComboBox;
-        private Label LogTotalCHValueLabel4;
-        private Label LogTotalCountLabel4;
-        private Label OpenFileNameLabel4;
-        private ToolStripComboBox LogViewPageMaxNumberToolStripComboBox4;
-        private WaveformGraph waveformGraph4;
-        private Label LogTotalCHValue1Label4;
-        private Label LogTotalCount1Label4;
-        private Label OpenFileName1Label4;
-        private ToolStripComboBox LogViewPageMaxNumber1ToolStripComboBox4;
         private void LogOpenFileToolStripButton4_Click(object sender, EventArgs e)
         {
             Int64 i = 0, j = 0, k = 0;

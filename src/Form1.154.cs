@@ -483,11 +483,6 @@ namespace DAQ_Data_Logger
     partial class Form1
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// Each tab stands for one instrument slot, 0 to 3, and can stay selected only while that
         /// slot's ConnectFlag is set. Otherwise the selection goes back to the last accepted tab,
         /// held in Global.ScanMeasureMoreInstrumentIndex.
@@ -763,32 +758,5 @@ namespace DAQ_Data_Logger
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// A single dialog is shared by the four screenshot buttons. Each click resets its folder,
-        /// filter and title before showing it.
-        /// </summary>
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        /// <summary>
-        /// waveformGraph1 to waveformGraph4 pair with instrument slots 0 to 3 in the Global arrays,
-        /// as do the four AutoGainUseSpeed combo boxes.
-        /// </summary>
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph1;
-        private System.Windows.Forms.ToolStripMenuItem CopyToolStripMenuItem;
-        private ComboBox AutoGainUseSpeed1ComboBox;
-        /// <summary>
-        /// Tab positions 0 to 3 are used as instrument slot indexes in the Global arrays, so the
-        /// tab order has to match the slot order.
-        /// </summary>
-        private TabControl InstrumentTabControl;
-        private ComboBox AutoGainUseSpeed2ComboBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-        private ComboBox AutoGainUseSpeed3ComboBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-        private ComboBox AutoGainUseSpeed4ComboBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph4;
-        /// <summary>
-        /// Shows Global.IDNIndex + 1, so the first instrument reads "1".
-        /// </summary>
-        private ToolStripStatusLabel SwitchInstrumenttoolStripStatusLabel;
     }
 }

@@ -9,20 +9,6 @@ namespace DAQ_Data_Logger
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.Windows.Forms.DataGridView Slot1dataGridView1;
-        private System.Windows.Forms.DataGridView Slot3dataGridView1;
-        private System.Windows.Forms.TabControl InstrumentTabControl;
-        private System.Windows.Forms.TabPage Instrument1TabPage;
-        private System.Windows.Forms.TabPage Instrument2TabPage;
-        private System.Windows.Forms.TabPage Instrument3TabPage;
-        private System.Windows.Forms.TabPage Instrument4TabPage;
-        private System.Windows.Forms.DataGridView Slot3dataGridView2;
-        private System.Windows.Forms.DataGridView Slot3dataGridView3;
-        private System.Windows.Forms.DataGridView Slot3dataGridView4;
-
-        /// <summary>
         /// Re-enables one channel row in the slot 3 grid on the first instrument tab. It restores
         /// the normal background and write access, then locks the scaling and alarm fields again
         /// according to Global.ScanSlot3ChannelParameter[0, index]. The index must be a valid row

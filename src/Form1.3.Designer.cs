@@ -313,17 +313,5 @@ namespace DAQ_Data_Logger
             InstrumentTabControl.SelectedIndex = SelectedTabIndex;
         }
 
-        private System.Windows.Forms.DataGridView Slot2dataGridView1;
-        private System.Windows.Forms.TabControl InstrumentTabControl;
-        private System.Windows.Forms.TabPage Instrument1TabPage;
-        private System.Windows.Forms.TabPage Instrument2TabPage;
-        private System.Windows.Forms.TabPage Instrument3TabPage;
-        private System.Windows.Forms.TabPage Instrument4TabPage;
-        private System.Windows.Forms.DataGridView Slot1dataGridView2;
-        private System.Windows.Forms.DataGridView Slot2dataGridView2;
-        private System.Windows.Forms.DataGridView Slot1dataGridView3;
-        private System.Windows.Forms.DataGridView Slot2dataGridView3;
-        private System.Windows.Forms.DataGridView Slot1dataGridView4;
-        private System.Windows.Forms.DataGridView Slot2dataGridView4;
     }
 }

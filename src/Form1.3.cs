@@ -58,7 +58,7 @@ namespace DAQ_Data_Logger
                     // The file count is formatted with the en-US culture so the header text does
                     // not change with the regional settings of the PC. The same culture is used
                     // for the other numbers and the start time below.
-                    temp = "FileName," + this.SaveFileNameExtension1(true,true, Global.SaveFileSubCount[0]) + "," + Global.DataLogOnceFileMaxNumber[0].ToString(CultureInfo.CreateSpecificCulture("en-US"));
+                    temp = "FileName," + SaveFileNameExtension1(true,true, Global.SaveFileSubCount[0]) + "," + Global.DataLogOnceFileMaxNumber[0].ToString(CultureInfo.CreateSpecificCulture("en-US"));
 
                     Global.SaveFile[0].WriteLine(temp);
 

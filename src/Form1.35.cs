@@ -6,27 +6,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private DataTable[] ScanSlot4Table;
-        private BindingSource ScanSlot4TableSource1;
-        private DataTable[] ScanSlot4FunctionTable;
-        private DataTable[] ScanSlot4Function_CurrentTable;
-        DataTable ScanNONERangeTable;
-        DataTable ScanNONESpeedTable;
-        DataTable ScanAlarmModeTable;
-        DataTable ScanAlarmOutTable;
-        DataGridViewComboBoxColumn ScanSlot4FunctionComboBox1;
-        private DataGridViewComboBoxColumn ScanSlot4RangeComboBox1;
-        private DataGridViewComboBoxColumn ScanSlot4SpeedComboBox1;
-        private DataGridViewComboBoxColumn ScanSlot4AlarmModeComboBox1;
-        private DataGridViewComboBoxColumn ScanSlot4AlarmOutComboBox1;        
-        private DataGridViewButtonColumn ScanSlot4MeasureMoreButton1;
-        private DataGridViewButtonColumn ScanSlot4AlarmMoreButton1;
-        private TabControl SlotConfigure1;
-        private DataGridView Slot1dataGridView1;
-        private DataGridView Slot4dataGridView1;
-        private TabControl InstrumentTabControl;
-        private TabPage Instrument1TabPage;
-
         /// <summary>
         /// Builds or clears the slot 4 channel grid. Passing true binds the grid on first use and
         /// reloads 20 default channel rows; passing false only disables and unbinds it. Errors are

@@ -16,27 +16,6 @@ namespace DAQ_Data_Logger
 {    
     public partial class Form1 : Form
     {
-        private DataTable[] ScanSlot4Table = new DataTable[16];
-        private BindingSource ScanSlot4TableSource2 = new BindingSource();
-        private DataTable[] ScanSlot4FunctionTable = new DataTable[16];
-        private DataTable[] ScanSlot4Function_CurrentTable = new DataTable[16];
-        private DataTable ScanNONERangeTable = new DataTable();
-        private DataTable ScanNONESpeedTable = new DataTable();
-        private DataTable ScanAlarmModeTable = new DataTable();
-        private DataTable ScanAlarmOutTable = new DataTable();
-
-        private DataGridViewComboBoxColumn ScanSlot4FunctionComboBox2 = new DataGridViewComboBoxColumn();
-        private DataGridViewComboBoxColumn ScanSlot4RangeComboBox2 = new DataGridViewComboBoxColumn();
-        private DataGridViewComboBoxColumn ScanSlot4SpeedComboBox2 = new DataGridViewComboBoxColumn();
-        private DataGridViewComboBoxColumn ScanSlot4AlarmModeComboBox2 = new DataGridViewComboBoxColumn();
-        private DataGridViewComboBoxColumn ScanSlot4AlarmOutComboBox2 = new DataGridViewComboBoxColumn();
-        private DataGridViewButtonColumn ScanSlot4MeasureMoreButton2 = new DataGridViewButtonColumn();
-        private DataGridViewButtonColumn ScanSlot4AlarmMoreButton2 = new DataGridViewButtonColumn();
-        private System.Windows.Forms.DataGridView Slot1dataGridView1;
-        private System.Windows.Forms.TabControl InstrumentTabControl;
-        private System.Windows.Forms.TabPage Instrument2TabPage;
-        private System.Windows.Forms.TabControl SlotConfigure2;
-        private System.Windows.Forms.DataGridView Slot4dataGridView2;
         /// <summary>
         /// Enables or disables the channel grid for module slot 4 of the second instrument. With en
         /// true it binds the grid to a fresh table of 20 channel rows with default choices, and

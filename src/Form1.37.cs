@@ -12,28 +12,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private DataTable[] ScanSlot4Table = new DataTable[4];
-        private BindingSource ScanSlot4TableSource3;
-
-        private DataTable[] ScanSlot4FunctionTable = new DataTable[4];
-        private DataTable[] ScanSlot4Function_CurrentTable = new DataTable[4];
-
-        private DataTable ScanNONERangeTable;
-        private DataTable ScanNONESpeedTable;
-        private DataTable ScanAlarmModeTable;
-        private DataTable ScanAlarmOutTable;
-        private DataGridViewComboBoxColumn ScanSlot4FunctionComboBox3;
-        private DataGridViewComboBoxColumn ScanSlot4RangeComboBox3;
-        private DataGridViewComboBoxColumn ScanSlot4SpeedComboBox3;
-        private DataGridViewComboBoxColumn ScanSlot4AlarmModeComboBox3;
-        private DataGridViewComboBoxColumn ScanSlot4AlarmOutComboBox3;
-        private DataGridViewButtonColumn ScanSlot4MeasureMoreButton3;
-        private DataGridViewButtonColumn ScanSlot4AlarmMoreButton3;
-        private DataGridView Slot1dataGridView1;
-        private TabControl InstrumentTabControl;
-        private TabPage Instrument3TabPage;
-        private TabControl SlotConfigure3;
-        private DataGridView Slot4dataGridView3;
         private void EnableSlot4DataGridViewSource3(bool en)
         {
             // The current tab selections are saved here and restored at the end, even after an

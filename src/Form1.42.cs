@@ -86,7 +86,7 @@ namespace DAQ_Data_Logger
                             }
                             // When the text is unrecognised, a card-specific default is used.
                             // Model 1 uses DC volts for the first 20 rows and DC current after
-                            // them. Model 4 uses DC current for the first 8 rows and DC volts
+                            // them. Model 4 uses DC volts for the first 8 rows and DC current
                             // after them.
                             if (!tempflag)
                             {
@@ -103,7 +103,7 @@ namespace DAQ_Data_Logger
                                         }
                                         break;
                                     case 4:
-                                        if (index < 8)
+                                        if (index >= 8)
                                         {
                                             Global.ScanSlot1ChannelParameter[3, index].Function = (int)Global.INST_MESAURE_FUNCTION.CURR_DC;
                                         }
@@ -600,7 +600,7 @@ namespace DAQ_Data_Logger
                                         }
                                         break;
                                     case 4:
-                                        if (index < 8)
+                                        if (index >= 8)
                                         {
                                             Global.ScanSlot1ChannelParameter[3, index].Function = (int)Global.INST_MESAURE_FUNCTION.CURR_DC;
                                         }
@@ -745,7 +745,7 @@ namespace DAQ_Data_Logger
                                         }
                                         break;
                                     case 4:
-                                        if (index < 8)
+                                        if (index >= 8)
                                         {
                                             Global.ScanSlot1ChannelParameter[3, index].Function = (int)Global.INST_MESAURE_FUNCTION.CURR_DC;
                                         }

@@ -14,25 +14,6 @@ namespace DAQ_Data_Logger
     public partial class Form1 : Form
     {
         #region constant and readonly
-        /// <summary>
-        /// Indexed by the card model code stored for each slot, so the order of entries must match
-        /// those codes. An out-of-range code throws, and the catch block below reports it.
-        /// </summary>
-        private string[] ScanSlotCardLabel = { "Empty", "34901A", "34902A", "34903A", "34904A", "34905A/34906A", "34907A", "34908A", "34921A", "34922A", "--User--", "34925A", "ANY" };
-        private string DateTimeFormat = "yyyy/MM/dd HH:mm:ss";
-        /// <summary>
-        /// Indexed by a channel's Function value, so entry order must follow the numeric values of
-        /// Global.FunctionType used in the comparisons below.
-        /// </summary>
-        private string[] FunctionString = { "DC Voltage", "AC Voltage", "DC Current", "AC Current", "2-Wire Resistance", "4-Wire Resistance", "Frequency", "Period", "Connect to Digital", "Temperature(TC)", "Temperautre(RTD)", "Sens Diode", "Sens Thermistor" };
-        /// <summary>
-        /// Indexed by a channel's AlarmMode value, so the order must match the stored mode codes.
-        /// </summary>
-        private string[] AlarmModeString = { "Off", "Low Limit", "High Limit", "Out In Limit", "In Limit" };
-        /// <summary>
-        /// Indexed by AlarmOut, so 0 writes Off and 1 writes On.
-        /// </summary>
-        private string[] AlarmOutString = { "Off", "On" };
         #endregion
 
         /// <summary>

@@ -14,22 +14,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        string[] ComputerFunctionString = { "", "Filter 1", "Filter 2", "Filter 3", "Filter 4", "Filter 5", "Filter 6", "Filter 7", "Filter 8", "Filter 9" };
-        string[] AlarmModeString = { "OFF", "AND", "OR", "XOR" };
-        string[] AlarmModeCHTString = { "停用", "和", "或", "異" };
-        string[] AlarmModeCHSString = { "停用", "和", "或", "异" };
-        string[] AlarmOutString = { "OUTA", "OUTB", "OUTC", "OUTD" };
-        string[] AlarmOutCHTString = { "外A", "外B", "外C", "外D" };
-        string[] AlarmOutCHSString = { "外A", "外B", "外C", "外D" };
-        
-        TabControl InstrumentTabControl;
-
-        TabPage Instrument3TabPage;
-        TabPage Instrument4TabPage;
-       
-        DataGridView Slot4dataGridView3;
-        DataGridView Slot4dataGridView4;
-
         /// <summary>
         /// This copies every channel row of the instrument-3 slot-4 grid into
         /// Global.ScanSlot4ChannelParameter and counts the enabled channels. The tab page is

@@ -14,19 +14,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private DataTable ScanDCVRangeTable;
-        private DataTable ScanACVRangeTable;
-        private DataTable ScanOHMRangeTable;
-        private DataTable ScanNONERangeTable;
-        private DataTable ScanDCIRangeTable;
-        private DataTable ScanACIRangeTable;
-        private DataTable ScanCAPRangeTable;
-        private DataTable ScanDCSpeedTable;
-        private DataTable ScanACSpeedTable;
-        private DataTable ScanFREQSpeedTable;
-        private DataTable ScanNONESpeedTable;
-        private DataGridView Slot1dataGridView2;
-
         /// <summary>
         /// Restores one grid row per channel from Global.ScanSlot1ChannelParameter[1, i]. Every
         /// array here is read at index 1, so this method only touches the set stored under that
@@ -339,7 +326,7 @@ namespace DAQ_Data_Logger
                                     }
                                     // A short pause after each handshake, before the next channel
                                     // is handled.
-                                    Form1.delay(10);
+                                    delay(10);
                                 }
                             }
                         }
@@ -447,7 +434,7 @@ namespace DAQ_Data_Logger
                                         Application.DoEvents();
                                     }
 
-                                    Form1.delay(10);
+                                    delay(10);
                                 }
                             }
                         }

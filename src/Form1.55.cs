@@ -19,18 +19,6 @@ namespace DAQ_Data_Logger
     public partial class Form1 : Form
     {
         #region Scan parameter table
-        private DataTable ScanDCVRangeTable;
-        private DataTable ScanACVRangeTable;
-        private DataTable ScanOHMRangeTable;
-        private DataTable ScanNONERangeTable;
-        private DataTable ScanDCIRangeTable;
-        private DataTable ScanACIRangeTable;
-        private DataTable ScanCAPRangeTable;
-        private DataTable ScanDCSpeedTable;
-        private DataTable ScanACSpeedTable;
-        private DataTable ScanFREQSpeedTable;
-        private DataTable ScanNONESpeedTable;
-        private DataGridView Slot1dataGridView4;
         #endregion
 
         #region for slot parameter

@@ -5,18 +5,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-    	private System.Data.DataTable ScanDCVRangeTable;
-        private System.Data.DataTable ScanACVRangeTable;
-        private System.Data.DataTable ScanOHMRangeTable;
-        private System.Data.DataTable ScanNONERangeTable;
-        private System.Data.DataTable ScanDCIRangeTable;
-        private System.Data.DataTable ScanACIRangeTable;
-        private System.Data.DataTable ScanCAPRangeTable;
-        private System.Data.DataTable ScanDCSpeedTable;
-        private System.Data.DataTable ScanACSpeedTable;
-        private System.Data.DataTable ScanFREQSpeedTable;
-        private System.Data.DataTable ScanNONESpeedTable;
-        private DataGridView Slot2dataGridView4;
     	//******************************************************************************
         //int; 恢復SCAN Slot2通道設定4
         private void ScanSlot2ChannelParameterRecovery4(bool en)

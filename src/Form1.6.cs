@@ -952,30 +952,5 @@ namespace DAQ_Data_Logger
             return path;
         }
 
-        /// <summary>
-        /// Indexed by the slot card model value, with 0 meaning no card. The order must match the
-        /// model numbers the instrument reports.
-        /// </summary>
-        private string[] ScanSlotCardLabel = { "Empty", "2502L", "2502LH", "2504L", "2510L", "2510LH", "2514L", "2514LH", "2516L", "2520L", "2520S", "2520CH",
-                                                "2530S", "2530C", "2530CH", "2540S", "2540H", "2550S", "2550H", "2560H", "2560P", "2560HP", "2560Q",
-                                                "2570P", "2570HP", "2570Q", "2570HQ", "2580HP", "2580PE", "2580HPE", "2580QE", "2580HQE",
-                                                "2590E", "2590TE", "2590TCE", "2590V" };
-        private string DateTimeFormat;
-
-        /// <summary>
-        /// Indexed by a channel's Function code for slots 1–3. The order defines what each code
-        /// means in the log.
-        /// </summary>
-        string[] FunctionString = {"DCV", "ACV", "DCI", "ACI", "2WR", "4WR", "FREQ", "CAP", "DCIRAT", "ACIRAT",	"TxD-MAX", "TxD-MIN", "TEMP-TC", "TEMP-RTD"
-                                  ,"HIGH-Z V", "DIFF V", "2W RAT", "4W RAT", "SCON-CF", "COMP", "AMP", "R-DEV", "LOGI", "V-SW", "I-SW", "R-FREQ", "STR"};
-        /// <summary>
-        /// Indexed by AlarmMode, which has to stay in the range 0–5.
-        /// </summary>
-        string[] AlarmModeString = { "None", "Circuit Break", "Outside" , "Inside" , "Upper Limit" , "Lower Limit"};
-        /// <summary>
-        /// Indexed by AlarmOut: 0 is OFF and 1–3 select the slot output.
-        /// </summary>
-        string[] AlarmOutString = { "OFF", "Slot 1", "Slot 2", "Slot 3" };
-
     }
 }

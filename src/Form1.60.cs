@@ -18,18 +18,6 @@ namespace DAQ_Data_Logger
     public partial class Form1 : Form
     {
         #region ____背景掃描設置_Parameter____
-        private DataTable ScanDCVRangeTable;
-        private DataTable ScanACVRangeTable;
-        private DataTable ScanOHMRangeTable;
-        private DataTable ScanNONERangeTable;
-        private DataTable ScanDCIRangeTable;
-        private DataTable ScanACIRangeTable;
-        private DataTable ScanCAPRangeTable;
-        private DataTable ScanDCSpeedTable;
-        private DataTable ScanACSpeedTable;
-        private DataTable ScanFREQSpeedTable;
-        private DataTable ScanNONESpeedTable;
-        private DataGridView Slot3dataGridView1;
         private void ScanSlot3ChannelParameterRecovery1(bool en)
         {
             try

@@ -6,11 +6,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private DataGridView Slot4dataGridView1;
-        private DataGridView Slot4dataGridView2;
-        private DataGridView Slot4dataGridView3;
-        private DataGridView Slot4dataGridView4;
-
         /// <summary>
         /// Fills the first slot-4 channel grid from the saved settings in
         /// Global.ScanSlot4ChannelParameter[0, i], one grid row per channel. The other three

@@ -14,24 +14,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private ToolStripLabel ScanIntervaltoolStripLabel;
-        private NumericUpDown LogIntervalSec1NumericUpDown;
-        private NumericUpDown LogIntervalMin1NumericUpDown;
-        private NumericUpDown LogIntervalHour1NumericUpDown;
-        private NumericUpDown LogIntervalms1NumericUpDown;
-        private NumericUpDown LogIntervalms2NumericUpDown;
-        private NumericUpDown LogIntervalSec2NumericUpDown;
-        private NumericUpDown LogIntervalMin2NumericUpDown;
-        private NumericUpDown LogIntervalHour2NumericUpDown;
-        private NumericUpDown LogIntervalms3NumericUpDown;
-        private NumericUpDown LogIntervalSec3NumericUpDown;
-        private NumericUpDown LogIntervalMin3NumericUpDown;
-        private NumericUpDown LogIntervalHour3NumericUpDown;
-        private NumericUpDown LogIntervalms4NumericUpDown;
-        private NumericUpDown LogIntervalSec4NumericUpDown;
-        private NumericUpDown LogIntervalMin4NumericUpDown;
-        private NumericUpDown LogIntervalHour4NumericUpDown;
-        
         private void LogIntervalMin3NumericUpDown_ValueChanged(object sender, EventArgs e)
         {
             int value = 0;

@@ -15,27 +15,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        DataTable ScanDCVRangeTable;
-        DataTable ScanACVRangeTable;
-        DataTable ScanOHMRangeTable;
-        DataTable ScanNONERangeTable;
-        DataTable ScanDCIRangeTable;
-        DataTable ScanACIRangeTable;
-        DataTable ScanCAPRangeTable;
-        DataTable ScanDCSpeedTable;
-        DataTable ScanACSpeedTable;
-        DataTable ScanFREQSpeedTable;
-        DataTable ScanNONESpeedTable;
-
-        string[] FunctionString;
-        string[] FunctionCHTString;
-        string[] FunctionCHSString;
-
-        DataGridView Slot3dataGridView1;
-        DataGridView Slot2dataGridView2;
-        DataGridView Slot2dataGridView3;
-        DataGridView Slot2dataGridView4;
-
         /// <summary>
         /// Fills the range and rate choices of one channel row in the second grid of slot 2
         /// (channel parameter row 1). Cell 3 holds the function, cell 4 the range and cell 5 the

@@ -8,27 +8,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private DataTable ScanDCVRangeTable;
-        private DataTable ScanACVRangeTable;
-        private DataTable ScanOHMRangeTable;
-        private DataTable ScanNONERangeTable;
-        private DataTable ScanDCIRangeTable;
-        private DataTable ScanACIRangeTable;
-        private DataTable ScanCAPRangeTable;
-        private DataTable ScanDCSpeedTable;
-        private DataTable ScanACSpeedTable;
-        private DataTable ScanFREQSpeedTable;
-        private DataTable ScanNONESpeedTable;
-        private String[] FunctionString;
-        private String[] FunctionCHTString;
-        private String[] FunctionCHSString;
-        private DataGridView Slot4dataGridView1;
-        private DataGridView Slot3dataGridView2;
-        private DataGridView Slot4dataGridView2;
-        private DataGridView Slot3dataGridView3;
-        private DataGridView Slot4dataGridView3;
-        private DataGridView Slot3dataGridView4;
-        private DataGridView Slot4dataGridView4;
         /// <summary>
         /// Refreshes the Function, Range and Speed cells of one row in Slot3dataGridView2. That
         /// grid maps to the first index 1 of Global.ScanSlot3ChannelParameter and

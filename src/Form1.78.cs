@@ -506,7 +506,7 @@ namespace DAQ_Data_Logger
 					{
 						// The replay loop uses the channel count of the stored log, not the live
 						// scan channel count.
-						for (int X = 0, EndIndex1 = Global.DataLogViewTotalChannelCount[0] - 1; X <= EndIndex1; X++)
+						for (int X = 0, EndIndex1 = (int)Global.DataLogViewTotalChannelCount[0] - 1; X <= EndIndex1; X++)
 						{
 							GraphDataBufferArrayBuffer1[X] = GraphDataBufferArray1[GraphDataBufferArray_OutPtr[0], X];
 						}
@@ -605,7 +605,7 @@ namespace DAQ_Data_Logger
 					GraphDataBufferArray_OutPtr[1] = 0;
 					for (int C = 0, EndIndex = count - 1; C <= EndIndex; C++)
 					{
-						for (int X = 0, EndIndex1 = Global.DataLogViewTotalChannelCount[1] - 1; X <= EndIndex1; X++)
+						for (int X = 0, EndIndex1 = (int)Global.DataLogViewTotalChannelCount[1] - 1; X <= EndIndex1; X++)
 						{
 							GraphDataBufferArrayBuffer2[X] = GraphDataBufferArray2[GraphDataBufferArray_OutPtr[1], X];
 						}

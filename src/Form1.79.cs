@@ -14,53 +14,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        // The variable below is displayed on the date and time format of the chart display.
-        string DateTimeFormat2 = "HH:mm:ss";
-        // The following variables are the array size of data logger graph.
-        long GraphDataBufferArraySize;
-        // The following variables are the array size of data logger data.
-        double[,] GraphDataBufferArray3;  // 1st 觸發模式使用
-        double[,] GraphDataBufferArray4;  // 2nd 觸發模式使用
-        double[] GraphDataBufferArrayBuffer3;   // 1st 觸發模式暫存變數
-        double[] GraphDataBufferArrayBuffer4;   // 2nd 觸發模式暫存變數
-        long[] GraphDataBufferArray_OutPtr;  // 1st, 2nd 觸發模式輸出指標
-        // The following variables are the array count of data logger.
-        long[] GraphDataBufferCount;
-        // The following variables are data logger handshake flag
-        bool[] GraphDataBufferHandleFlag;
-        // The following variables are time for data logger array
-        double[] GraphDataBufferArrayTimeSpan3;   // 1st 觸發模式使用
-        double[] GraphDataBufferArrayTimeSpan4;   // 2nd 觸發模式使用
-        double[] GraphDataBufferArrayTimeSpanSave;  // 1st, 2nd 觸發模式暫存變數
-        // Primary Cursor Channel 1 ComboBox
-        private System.Windows.Forms.ComboBox PriCursorChannel1ComboBox;
-        // Primary Cursor Value 1 TextBox
-        private System.Windows.Forms.TextBox PriCursorValue1TextBox;
-        // 主游標陷波光標1顯示
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph1;
-        private NationalInstruments.UI.XYCursor X1Cursor1;
-        // Primary Cursor Channel 2 ComboBox
-        private System.Windows.Forms.ComboBox PriCursorChannel2ComboBox;
-        // Primary Cursor Value 2 TextBox
-        private System.Windows.Forms.TextBox PriCursorValue2TextBox;
-        // 主游標陷波光標2顯示
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-        private NationalInstruments.UI.XYCursor X2Cursor1;
-        // Primary Cursor Channel 3 ComboBox
-        private System.Windows.Forms.ComboBox PriCursorChannel3ComboBox;
-        // Primary Cursor Value 3 TextBox
-        private System.Windows.Forms.TextBox PriCursorValue3TextBox;
-        // 主游標陷波光標3顯示
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-        private NationalInstruments.UI.XYCursor X3Cursor1;
-        // Primary Cursor Channel 4 ComboBox
-        private System.Windows.Forms.ComboBox PriCursorChannel4ComboBox;
-        // Primary Cursor Value 4 TextBox
-        private System.Windows.Forms.TextBox PriCursorValue4TextBox;
-        // 主游標陷波光標4顯示
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph4;
-        private NationalInstruments.UI.XYCursor X4Cursor1;
-
         // UpdateGraphicData3
         // graphic數據3更新
         private void UpdateGraphicData3(int count)

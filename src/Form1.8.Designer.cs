@@ -8,45 +8,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1
 {
-    private System.Windows.Forms.ToolStripComboBox Monitor1ChanneltoolStripComboBox;
-    private System.Windows.Forms.ComboBox SecCursorChannel1ComboBox;
-    private System.Windows.Forms.ComboBox PriCursorChannel1ComboBox;
-    private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph1;
-    private NationalInstruments.UI.XYCursor X1Cursor1;
-    private NationalInstruments.UI.XYCursor X1Cursor2;
-    private System.Windows.Forms.ComboBox HistogramChannel1ComboBox;
-    private NationalInstruments.UI.WindowsForms.ScatterGraph scatterGraph1;
-
-    private System.Windows.Forms.ComboBox SecCursorChannel2ComboBox;
-    private System.Windows.Forms.ComboBox PriCursorChannel2ComboBox;
-    private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-    private NationalInstruments.UI.XYCursor X2Cursor1;
-    private NationalInstruments.UI.XYCursor X2Cursor2;
-    private System.Windows.Forms.ComboBox HistogramChannel2ComboBox;
-    private NationalInstruments.UI.WindowsForms.ScatterGraph scatterGraph2;
-    private NationalInstruments.UI.XYCursor HisX2Cursor1;
-    private NationalInstruments.UI.XAxis HistogramXAxis2;
-
-    private System.Windows.Forms.ComboBox SecCursorChannel3ComboBox;
-    private System.Windows.Forms.ComboBox PriCursorChannel3ComboBox;
-    private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-    private NationalInstruments.UI.XYCursor X3Cursor1;
-    private NationalInstruments.UI.XYCursor X3Cursor2;
-    private System.Windows.Forms.ComboBox HistogramChannel3ComboBox;
-    private NationalInstruments.UI.WindowsForms.ScatterGraph scatterGraph3;
-    private NationalInstruments.UI.XYCursor HisX3Cursor1;
-    private NationalInstruments.UI.XAxis HistogramXAxis3;
-
-    private System.Windows.Forms.ComboBox SecCursorChannel4ComboBox;
-    private System.Windows.Forms.ComboBox PriCursorChannel4ComboBox;
-    private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph4;
-    private NationalInstruments.UI.XYCursor X4Cursor1;
-    private NationalInstruments.UI.XYCursor X4Cursor2;
-    private System.Windows.Forms.ComboBox HistogramChannel4ComboBox;
-    private NationalInstruments.UI.WindowsForms.ScatterGraph scatterGraph4;
-    private NationalInstruments.UI.XYCursor HisX4Cursor1;
-    private NationalInstruments.UI.XAxis HistogramXAxis4;
-
         private void scatterGraph2_Pan(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
             int i, k, l;

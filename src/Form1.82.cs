@@ -7,33 +7,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        //Data Format
-        private string DateTimeFormat3;
-
-        private long[] GraphDataBufferArray_OutPtr;
-
-        private TextBox HisTotalCount1TextBox;
-        private CheckBox HistogramEnable1CheckBox;
-        private ScatterGraph scatterGraph1;
-        private ScatterPlot HistogramScatterPlot1;
-        private TextBox GraphXScaleHighScale2TextBox;
-        private TextBox GraphXScaleLowScale2TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-        private TextBox HisTotalCount2TextBox;
-        private CheckBox HistogramEnable2CheckBox;
-        private ScatterGraph scatterGraph2;
-        private ScatterPlot HistogramScatterPlot2;
-        private TextBox GraphXScaleHighScale3TextBox;
-        private TextBox GraphXScaleLowScale3TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-        private CheckBox HistogramEnable3CheckBox;
-        private ScatterGraph scatterGraph3;
-        private TextBox GraphXScaleHighScale4TextBox;
-        private TextBox GraphXScaleLowScale4TextBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph4;
-        private CheckBox HistogramEnable4CheckBox;
-        private ScatterGraph scatterGraph4;
-
         private void UpdateTrendChartXRange2(bool en)
         {
             System.TimeSpan span = new TimeSpan(0, 0, 0, 1, 0);

@@ -35,26 +35,13 @@ namespace DAQ_Data_Logger
     {
 
         #region DataLog
-        private long[] GraphDataBufferArray_OutPtr = new long[4];
         #endregion DataLog
 
         #region Timing
 
-        private ComboBox SecCursorChannel1ComboBox;
-        private ComboBox PriCursorChannel1ComboBox;
-        private WaveformGraph waveformGraph1;
         #endregion Timing
 
         #region Histogram
-
-        private ComboBox HistogramChannel1ComboBox;
-        private ScatterGraph scatterGraph1;
-        private TextBox HisTotalCount3TextBox;
-        private ScatterPlot HistogramScatterPlot3;
-
-        private TextBox HisTotalCount4TextBox;
-        private ScatterPlot HistogramScatterPlot4;
-       
 
         #region All_Histogram_Function_Code
         /// <summary>

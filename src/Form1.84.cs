@@ -20,16 +20,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private System.Windows.Forms.ComboBox SecCursorChannel2ComboBox;
-
-        private System.Windows.Forms.ComboBox PriCursorChannel2ComboBox;
-
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph2;
-
-        private System.Windows.Forms.ComboBox HistogramChannel2ComboBox;
-
-        private NationalInstruments.UI.WindowsForms.ScatterGraph scatterGraph2;
-
         /// <summary>
         /// Rebuilds the enabled-channel list for instrument index 1 from slots 1 to 4 in order, and
         /// derives the picker items, computed-channel selections and trend plots from it. The init

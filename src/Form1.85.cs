@@ -20,22 +20,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        const int OS_ANYSERVER = 29;
-        private System.Windows.Forms.ToolStripStatusLabel StatustoolStripStatusLabel;
-        private System.Windows.Forms.ComboBox SecCursorChannel4ComboBox;
-        private System.Windows.Forms.ComboBox PriCursorChannel4ComboBox;
-        private WaveformGraph waveformGraph4;
-        private System.Windows.Forms.ComboBox HistogramChannel4ComboBox;
-        private ScatterGraph scatterGraph4;
-
-
-        /// <summary>
-        /// This imports the IsOS function from shlwapi.dll by ordinal 437.
-        /// </summary>
-        [DllImport("shlwapi.dll", EntryPoint = "#437", SetLastError = true)]
-        private static extern bool IsOS(int os);
-
-
         static MessageBasedSession[] mbSession = new MessageBasedSession[4];
 
         #region -- Function --
@@ -479,7 +463,7 @@ namespace DAQ_Data_Logger
         /// 6.1 on a 64-bit desktop with Service Pack 1 gives "Win7 64bit SP1". Unknown versions
         /// give "---".
         /// </summary>
-        static string GetOS()
+        string GetOS()
         {
             string res;
             System.Version OSver = System.Environment.OSVersion.Version;

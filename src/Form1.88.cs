@@ -36,13 +36,6 @@ namespace DAQ_Data_Logger
         /// Delegate type so FormTopMost can be marshalled to the UI thread with Invoke.
         /// </summary>
         private delegate void FormTopMostHandler(bool value);
-        /// <summary>
-        /// Only stores the requested state in Global.Form1TopMost. The form does not change here.
-        /// </summary>
-        private void FormTopMost(bool value)
-        {
-            Global.Form1TopMost = value;
-        }
         #endregion
         #region Audible Alarm
         private delegate void EMailHandlerHandler();

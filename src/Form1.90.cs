@@ -5,9 +5,6 @@ namespace DAQ_Data_Logger
 {
     public partial class Form1 : Form
     {
-        private OpenFileDialog openFileDialog1;
-        private SaveFileDialog saveFileDialog1;
-
         /// <summary>
         /// Saves the current measurement parameters to a .sav file chosen by the user. The save
         /// goes ahead only when the product model is accepted or demo mode is on, device 0 is

@@ -13,16 +13,6 @@ namespace DAQ_Data_Logger
     public partial class Form1 : Form
     {
       
-        private System.Windows.Forms.Label LogTotalCHValueLabel3;
-        private System.Windows.Forms.Label LogTotalCountLabel3;
-        private System.Windows.Forms.Label OpenFileNameLabel3;
-        private System.Windows.Forms.ComboBox SecCursorChannel3ComboBox;
-        private System.Windows.Forms.ComboBox PriCursorChannel3ComboBox;
-        private NationalInstruments.UI.WindowsForms.WaveformGraph waveformGraph3;
-        private System.Windows.Forms.Label LogTotalCHValue1Label3;
-        private System.Windows.Forms.Label LogTotalCount1Label3;
-        private System.Windows.Forms.Label OpenFileName1Label3;
-        private System.Windows.Forms.ComboBox HistogramChannel3ComboBox;
         /// <summary>
         /// Handles the open-log button for the third view (index 2 of every per-view Global array).
         /// Picks a folder, counts its files named &lt;folder&gt;_0, &lt;folder&gt;_1, ... with the

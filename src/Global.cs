@@ -281,6 +281,14 @@ namespace DAQ_Data_Logger
         public static bool[] ScanSlot3ChParaPaserOkFlag = new bool[4];
         public static bool[] ScanSlot4ChParaPaserOkFlag = new bool[4];
 
+        // Multifunction channel settings of the advanced dialogs, [instrument, channel in slot]
+        public static int[,] ScanSlot1MultiFuncAdvanced = new int[4, 40];      // Totalizer method / DAC lock
+        public static int[,] ScanSlot2MultiFuncAdvanced = new int[4, 40];
+        public static int[,] ScanSlot3MultiFuncAdvanced = new int[4, 40];
+        public static double[,] ScanSlot1MultiFuncAdvanced1 = new double[4, 40];   // DAC output / DIO value
+        public static double[,] ScanSlot2MultiFuncAdvanced1 = new double[4, 40];
+        public static double[,] ScanSlot3MultiFuncAdvanced1 = new double[4, 40];
+
         public static long[] ScanTotalCount = new long[4];  // Scan 總共需要量測的數量 
         public static long[] ScanChannelTotalCount = new long[4];  // Scan Channel Total count
         /// <summary>
@@ -485,6 +493,12 @@ namespace DAQ_Data_Logger
         public static int[] DataLogStartMode = new int[4];
         public static int[] DataLogEndMode = new int[4];
         public static int[] DataLogAlarmMode = new int[4];  // Data Log 停止是否需要警報 log beep
+        public static bool[] isAutoAlarm = new bool[4];     // 警報時播放警示音
+
+        // Record status (UpdateRecordStatus)
+        public static int[] RecordNumber = new int[4];
+        public static string[] RecordTime = new string[4];
+        public static int[] StopFlag = new int[4];          // 0 : Recording , 1 : Pause
 
         public static bool[] DataLogWaitStartFlag = new bool[4];
         public static DateTime[] DataLogStartTime = new DateTime[4];
@@ -833,6 +847,131 @@ namespace DAQ_Data_Logger
 
         public static long[] GraphRefeshCount = new long[] {0,0,0,0};
         public static int[] StartDebugStepFlag = new int[4] ;
+
+        //-----------------------------------------
+        // Names of the numbers that the per-slot / per-instrument methods write as literals.
+
+        // Function : index in Form1.FunctionString
+        // 0 OFF, 1 DCV, 2 ACV, 3 DCI, 4 ACI, 5 OHM, 6 OHM4, 7 FREQ, 8 PERIOD, 9 DIODE, 10 TEMP, 11 CAP, 12 STRAIN, 13 COMPUTER
+        // The range / speed lists follow it : 9 has neither, 10 has the DC speeds only.
+        public const int FUNC_DCV = 1, FUNC_ACV = 2, FUNC_DCI = 3, FUNC_ACI = 4, FUNC_2WR = 5, FUNC_2WCOMP = 6,
+                         FUNC_FREQ = 7, FUNC_PER = 8, FUNC_RTD = 9, FUNC_TEMP = 10, FUNC_CAP = 11, FUNC_STRAIN = 12;
+        public const int DCV = 1, ACV = 2, DCI = 3, ACI = 4, OHM = 5, FourW = 6, FREQ = 7, PER = 8, TEMP = 10, CAP = 11, STRAIN = 12;
+        public const int DCA = 3, ACA = 4, OHM2 = 5, OHM4 = 6, PERIOD = 8, DIGITAL = 9;
+        public enum FunctionModeConst { DCV = 1, ACV = 2, DCI = 3, ACI = 4, RES2 = 5, RES4 = 6, FREQ = 7, PER = 8, TEMP = 10, CAP = 11, STRAIN = 12 }
+        public enum Function { DCV = 1, ON = 1, ACV = 2, DCI = 3, ACI = 4, OHM = 5, OHM4W = 6, FREQtoV = 7, PERtoV = 8, TEMP = 10, CAP = 11, StrainReading = 12 }  // ON : Form1.MatrixFunctionString index
+        public enum FunType { DCV = 1, ACV = 2, DCI = 3, ACI = 4, Resist = 5, Resist4 = 6, FREQ = 7, PERIOD = 8, TEMP = 10, CAP = 11, Strain = 12 }
+        public enum INST_MESAURE_FUNCTION { VOLT_DC = 1, VOLT_AC = 2, CURR_DC = 3, CURR_AC = 4, RESISTANCE = 5, RESISTANCE_4W = 6, FREQ = 7, PERIOD = 8, TEMPERATURE = 10, CAPACITANCE = 11, SENSOR = 12 }
+        public enum FUNCTION_INDEX { DCVOLTAGE = 1, ACVOLTAGE = 2, DCCURRENT = 3, ACCURRENT = 4, TWOWIRERES = 5, FOURWIRERES = 6, FREQ = 7, PERIOD = 8, DIODE = 9, TEMPERATURE = 10, STRAIN = 12 }
+        public enum FunctionIndex { DCV = 1, ACV = 2, DCI = 3, ACI = 4, OHM = 5, OHM_4W = 6, FreqV = 7, FreqI = 8, Normal = 9, NONE = 10, Strain_CAP = 11, Strain_5WDCV = 12 }
+        public enum eFunctionIndex { NONE = 0, DCV = 1, ACV = 2, DCI = 3, ACI = 4, OHM = 5, OHM2 = 6, FREQ = 7, PERIOD = 8, TCCouple = 9, DIODE = 10, CAP = 11, StrainDCV = 12 }
+        public enum FunctionEnum
+        {
+            DCV = 1, ACV = 2, DCI = 3, ACI = 4, RES2 = 5, T2WIREOHM = 5, RES4 = 6, T4WIREOHM = 6, FREQ = 7, ACFREQ = 7, Period = 8, ACPERD = 8,
+            TOTALIZE = 9, DCPERD = 9, DIRDIODE = 10, DCFREQ = 10, CAP = 11, CAPACITANCE = 11, STRN = 12, DCVSTRAIN = 12
+        }
+        public enum FunctionType { VoltageDC = 1, CurrentDC = 3, Res2W = 5, Res4W = 6, Temperature_RTD = 9, Temperature_Diode = 12, Temperature_Thermistor = 10 }  // functions with Auto Zero
+        public enum EnumScanSlot1ChannelFunction { DCVoltage = 1 }
+
+        // TempType : 0 TC, 1 RTD, 2 FRTD, 3 THER, 4 FTH ; a 4 wire channel (2, 4) takes its 2 wire pair (1, 3)
+        public const int RTD2W = 1, FRTD2W = 2, RTD4W = 3, FRTD4W = 4;
+        public enum TempType { RTD = 1, RTD2WireNonRARE = 1, RTD4WIRE = 2, RTD2Wire = 2, Thermistor = 3, RTD4WireNonRARE = 3, Thermistor4wire = 4, RTD4Wire = 4 }
+        public enum INST_MESAURE_TEMPERATURE { T2W_THERMISTOR = 1, T4W_THERMISTOR = 2, T2W_2252 = 3, T4W_2252 = 4 }
+        public enum TempAlarmPointConst { One = 1, Two = 2, Ch3 = 3, Ch4 = 4 }
+
+        // StrainSenseMethod : 0 voltage (DCV ranges), 1 bridge (OHM ranges) ; StrainSenseConfig 1 takes its pair as 0
+        public const int Voltage = 0, Quarter_Bridge = 1, Poisson_Comp = 1, Half_Bridge_1_ramda = 0;
+        public enum eStrainSenseIndex { DCV = 0 }
+        public enum StrainSenseMethodType { Instrument = 1, HalfBridge = 1 }
+        public enum StrainSenseConfigType { QuarterInstr = 0, Quarter3WireConfig = 0, Quarter = 1, Quarter4WireConfig = 1 }
+        public enum StrainSenseMethodConst { HalfBridge = 1 }
+        public enum StrainSenseConfigConst { RC = 0, Quarter = 1 }
+
+        public enum RangeModeConst { AUTO = 0 }
+        public enum SpeedModeConst { AUTO = 0 }
+
+        // AlarmMode : index in Form1.AlarmModeString, 0 OFF, 1 Low+High, 2 High, 3 Low
+        public const int AlarmOff = 0, AlarmAboveBelow = 1, AlarmAbove = 2, AlarmBelow = 3;
+        public enum AlarmModeConst { OFF = 0, HI = 1, LO = 2, INOUT = 3 }
+        public enum Alarm_Mode { OFF = 0, HI = 1, LO = 2, HI_LO = 3 }
+        public enum AlarmModeEnum { Off = 0, Lo_Hi = 1, Hi = 2, Lo = 3 }
+        public enum CH_OUT_ALARM { ALARM_NEVER = 0, ALARM_IN = 1, ALARM_OUT = 2, ALARM_ALL = 3 }
+        // AlarmOut : index in Form1.AlarmOutString, 0 Alarm1 ~ 3 Alarm4
+        public enum AlarmOutConst { ALARM_OUT1 = 0, ALARM_OUT2 = 1, ALARM_OUT3 = 2, NONE = 3 }
+        public enum Alarm { Alarm1 = 0 }
+        public enum CH_DO_OUT { ALARM1 = 0, ALARM2 = 1, ALARM3 = 2, ALARM4 = 3 }
+
+        // Card model : index in Form1.ScanSlotCardLabel
+        // 0 NONE, 1 20+2CH Relay MUX, 2 4x8 Matrix, 3 20CH Solid-State, 4 8+2CH HV_HA, 5 40CH Relay, 6 16CH Reed, 7 20CH GPSwitch, 8 Computer
+        public const int NONE = 0, MODEL34901A = 1, MODEL34903A = 3, MODEL34907A = 4, MODEL34908A = 6;
+        public enum CardModelConst { NONE = 0, S01 = 1, S02 = 2, S03 = 3, S04 = 4, S06 = 6, S07 = 7 }
+        public enum Modle { TCPIP_Card = 0, R7710 = 1, R7700_34970A = 2, R7706 = 3, R7730 = 4, R7734 = 6, R7700MTX1114 = 7 }
+        public enum CardModelNo { NONE = 0, USB4065_6digit = 1, USB4751 = 2, USB4065_5digit = 3, USB505x = 4, USB4016 = 6, USB465x = 7 }
+        public enum CardFunType { type_34903A = 0, type_34904A = 1, type_34901A = 2, type_34907A = 3, type_34905A = 4, type_34902A = 6, type_34908A = 7 }
+        public enum SCAN_CARD_MODLE { CARD_2000_ST_20ACV = 1, CARD_2012B_MIX_16_WIRE = 2, CARD_2010_EX_WITHOUT_6WIRE = 3, CARD_2004_ST_60DCV = 4, CARD_2040_WITHOUT_6WIRE = 6, CARD_2070_MIX_GEN3 = 7 }
+        public enum CARD1MODEL { MODEL_40CH = 0, MODEL_16AIO = 2, MODEL_31CH = 7 }
+        public enum EnumScanSlot2Type1 { DAQ34902A = 0, Chassis = 2, modbus = 7 }
+        public enum CONST_SlotIndex { HL = 1, MATRIX = 2, HR = 3, SWITCH_2A = 4, ANALOG = 5, SWITCH_128 = 6, SWITCH_64 = 7 }
+        public enum DAQCardIndex { Card2531 = 1, Card2571 = 4 }
+        public enum EnumCardModel { HS401 = 1, HS403 = 4 }
+        public enum ModuleName { NI_9208 = 2, NI_9481 = 7 }
+        public enum EnumMUXChannelN { ModbusCH = 20, Chassis32CH = 32 }      // rows of card 7 and card 2
+
+        // Calculated channel type (ComputerCHPara.Type) : index in Form1.ComputerFunctionString
+        public enum Rack_Opt_Computer
+        {
+            Type_ABS = 0, Type_Max = 1, Type_Min = 2, Type_PN = 3, Type_SingleReal = 4, Type_SigleImaginary = 5, Type_SingleAmplitude = 6,
+            Type_SCPI_List = 7, Type_SCPI_PidOutput = 8, Type_SCPI_PidPReal = 9, Type_SCPI_PidPImaginary = 10, Type_SCPI_PidInitialTempReal = 11, Type_Threshhold = 12
+        }
+
+        // Instrument 1 ~ 4 : index 0 ~ 3 ; slot 1 ~ 4 : SlotConfigure tab 0 ~ 3 ; ScanMeasureMoreSlotIndex : 1 ~ 3
+        public enum EnumInstrument { Instrument_1 = 0, Instrument_2 = 1, Instrument_3 = 2, Instrument_4 = 3 }
+        public enum EnumSlotType { SlotType_DAQ = 0, SlotType_GP = 1, SlotType_MP = 2, SlotType_AO = 3 }
+        public const int SCAN_SLOT_1 = 1, SCAN_SLOT_2 = 2, SCAN_SLOT_3 = 3;
+
+        // Channel grid columns
+        public enum EnumSlot2ChannelSetupDataGrig1
+        {
+            Enable = 0, Ch = 1, Label = 2, Function = 3, Range = 4, Speed = 5, MathEnable = 7, A = 8, B = 9, Unit = 10,
+            AlarmMode = 11, AlarmLow = 12, AlarmHigh = 13, AlarmCondition = 14, AlarmDO = 15, Note = 16
+        }
+
+        // ThreadWorker SetupFlag 4 : switch channel setup
+        public const int SetupDispSwitchControl = 4, Setup62 = 4, REALTIME_INIT = 4, SETUP_MATRIX_SCANCARD = 4;
+        public enum THREAD { THREAD_SWITCH = 4 }
+        public enum ThrSetup { L4751ScanSwitchOnOff = 4 }
+        public static class SetupFlagConst { public const int SwchClosedOrOpened = 4; }
+
+        // SaveFileNameMode 2 : file name by hand ; ScanStopMode 1 : manual stop
+        public enum SaveFileNameModeSelect { People = 2 }
+        public enum ScanStopModeSelect { Manual = 1 }
+
+        // Language : Languare value, 0 English, 1 Traditional Chinese, 2 Simplified Chinese
+        public const int ENGLISH = 0, TAIWAN = 1, CHINA = 2;
+        public const int English = 0, Chinese = 1, GB = 2;
+        public const int Traditional = 1, Simplified = 2, TraditionalChinese = 1, SimplifiedChinese = 2;
+        public const int EN = 0, TW = 1, CN = 2, CHT = 1, CHS = 2;
+        public const int LANGUARE_US = 0, LANGUARE_CHT = 1, LANGUARE_CHS = 2;
+        public const int LanguareIndexENG = 0, LanguareIndexCHT = 1, LanguareIndexCHS = 2;
+        public const int LanguareEnglish = 0, LanguareTraditional = 1, LanguareSimplified = 2;
+        public static class LanguareSelect { public const int Taiwan = 1, Traditional = 1, China = 2, Simple = 2; }
+        public enum Language { ENG = 0, CHT = 1, CHS = 2 }
+        public enum LANGUAGE { LANGUAGE_ENGLISH = 0, LANGUAGE_TRADITIONAL_CHINESE = 1, LANGUAGE_SIMPLIFIED_CHINESE = 2 }
+        public enum LanguageList { English = 0, TraditionalChinese = 1, SimpliefiedChinese = 2 }
+        public enum LanguareList { English = 0, TW = 1, China = 2 }
+        public enum LanguareType { eEnglish_US = 0, eTraditionalChinese = 1, eSimpleChinese = 2 }
+        public enum LanguareNumber { TraditionalChinese = 1, SimpleChinese = 2 }
+        public enum LanguareEnum { ENGLISH = 0, CHT = 1, CHS = 2 }
+        public enum LanguarePack { English = 0, CHT = 1, CHS = 2 }
+        public enum LanguareIndex { CHT = 1, CHS = 2 }
+        public enum LanguareCode { EN = 0, TC = 1, CS = 2 }
+        public enum LanguareMode { English = 0, 繁體中文 = 1, 简体中文 = 2 }
+        public enum EnumLanguare { EN = 0, ENGLISH = 0, CHT = 1, CHN = 1, CHS = 2, CN = 2 }
+        public enum eLanguareIndex { EN = 0, TW = 1, CN = 2 }
+        public enum eLanguage { Tranditional_Chinese = 1, Simplified_Chinese = 2 }
+        public enum File_Language { English = 0, HanyuPinyin = 1, SimpleChinese = 2 }
+        public enum MULTI_LANGUARE { ENG = 0, CHT = 1, CHS = 2 }
+        public static class UIShow { public enum Language { English_US = 0, Cht_Tw = 1, Cht_Chn = 2 } }
     }
 
 

@@ -310,6 +310,103 @@ namespace DAQ_Data_Logger
         }       
 
         /// <summary>
+        /// Searches the VISA resources, asks each one for its identity (*IDN?) and lists those
+        /// whose model begins with one of Global.AutoSearchModel, at most four. Row n holds index n
+        /// into Global.ResourceNameStringArray, ResourceNameIDNStringArray and
+        /// ResourceNameSerialStringArray. A new search drops the slots assigned from the old rows.
+        /// </summary>
+        private void SerachButton_Click(object sender, EventArgs e)
+        {
+            string[] resources;
+            string[] field;
+            string idn;
+            int found = 0;
+
+            ResetButton_Click(sender, e);
+            AutoSearchTable.Rows.Clear();
+            for (int i = 0; i < Global.ResourceNameStringArray.Length; i++)
+            {
+                Global.ResourceNameStringArray[i] = null;
+                Global.ResourceNameIDNStringArray[i] = null;
+                Global.ResourceNameSerialStringArray[i] = null;
+            }
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                resources = ResourceManager.GetLocalManager().FindResources("?*INSTR");
+                progressBar1.Minimum = 0;
+                progressBar1.Maximum = resources.Length;
+                progressBar1.Value = 0;
+                foreach (string name in resources)
+                {
+                    if (found < Global.ResourceNameStringArray.Length)
+                    {
+                        try
+                        {
+                            mbSession = new MessageBasedSession(name);
+                            mbSession.Timeout = Global.VisaTimeOut;
+                            idn = mbSession.Query("*IDN?\n").Replace("\r", "").Replace("\n", "");
+                            field = (idn + ",,,").Split(',');
+                            if (Array.Exists(Global.AutoSearchModel, model => field[1].Trim().StartsWith(model, StringComparison.CurrentCultureIgnoreCase)))
+                            {
+                                Global.ResourceNameStringArray[found] = name;
+                                Global.ResourceNameIDNStringArray[found] = idn;
+                                Global.ResourceNameSerialStringArray[found] = field[2].Trim();
+                                AutoSearchTable.Rows.Add(found, name, false, field[1].Trim(), field[2].Trim(), "");
+                                found++;
+                            }
+                        }
+                        catch (VisaException)
+                        {
+                            // A resource that does not answer *IDN? is not listed.
+                        }
+                        finally
+                        {
+                            if (mbSession != null)
+                            {
+                                mbSession.Dispose();
+                                mbSession = null;
+                            }
+                        }
+                    }
+                    progressBar1.Value++;
+                }
+                this.Cursor = Cursors.Default;
+                if (found == 0)
+                {
+                    switch (Global.Languare)
+                    {
+                        case 1:
+                            MessageBox.Show("找不到儀器", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
+                        case 2:
+                            MessageBox.Show("找不到仪器", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
+                        default:
+                            MessageBox.Show("No instrument found", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                switch (Global.Languare)
+                {
+                    case 1:
+                        MessageBox.Show(ex.Message, "錯誤", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    case 2:
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    default:
+                        MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
         /// A double-click goes through the same logic as a single click, so quick repeated clicks
         /// still leave one consistent tick.
         /// </summary>
