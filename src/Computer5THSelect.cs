@@ -390,32 +390,32 @@ namespace DAQ_Data_Logger
             if (Double.TryParse(TH5TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH5Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH5ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH5ValueStr = value.ToString("0.000000E+00", usCulture);
             }
             if (Double.TryParse(TH4TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH4Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH4ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH4ValueStr = value.ToString("0.000000E+00", usCulture);
             }
             if (Double.TryParse(TH3TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH3Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH3ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH3ValueStr = value.ToString("0.000000E+00", usCulture);
             }
             if (Double.TryParse(TH2TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH2Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH2ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH2ValueStr = value.ToString("0.000000E+00", usCulture);
             }
             if (Double.TryParse(TH1TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH1Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH1ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH1ValueStr = value.ToString("0.000000E+00", usCulture);
             }
             if (Double.TryParse(TH0TextBox.Text, NumberStyles.Float, usCulture, out value))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH0Value = value;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH0ValueStr = value.ToString("E6", usCulture);
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.TH0ValueStr = value.ToString("0.000000E+00", usCulture);
             }
         }
     }

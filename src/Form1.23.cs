@@ -153,7 +153,7 @@ namespace DAQ_Data_Logger
                             Slot1dataGridView1.Columns[15].Width = 40;
                             // The last column starts at zero width and is set to Fill, so it takes
                             // all the width left over after the fixed columns.
-                            Slot1dataGridView1.Columns[16].Width = 0;
+                            Slot1dataGridView1.Columns[16].Width = Slot1dataGridView1.Columns[16].MinimumWidth;
                             Slot1dataGridView1.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                             Slot1dataGridView1.Columns[1].ReadOnly = true;

@@ -176,7 +176,7 @@ namespace DAQ_Data_Logger
                             Slot1dataGridView2.Columns[15].Width = 40;
                             // The last column starts at zero width and is set to Fill just below,
                             // so it takes up whatever width the fixed-width columns leave.
-                            Slot1dataGridView2.Columns[16].Width = 0;
+                            Slot1dataGridView2.Columns[16].Width = Slot1dataGridView2.Columns[16].MinimumWidth;
 
                             Slot1dataGridView2.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 

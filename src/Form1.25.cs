@@ -161,7 +161,7 @@ namespace DAQ_Data_Logger
                             Slot1dataGridView3.Columns[15].Width = 40;
                             // Column 16 starts at width 0 and fills whatever space the fixed
                             // widths above leave over.
-                            Slot1dataGridView3.Columns[16].Width = 0;
+                            Slot1dataGridView3.Columns[16].Width = Slot1dataGridView3.Columns[16].MinimumWidth;
                             Slot1dataGridView3.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                             #endregion
 

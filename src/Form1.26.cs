@@ -154,7 +154,7 @@ namespace DAQ_Data_Logger
                             Slot1dataGridView4.Columns[15].Width = 40;
                             // Column 16 starts at width 0 and is set to Fill, so it takes whatever
                             // width is left after the fixed columns.
-                            Slot1dataGridView4.Columns[16].Width = 0;
+                            Slot1dataGridView4.Columns[16].Width = Slot1dataGridView4.Columns[16].MinimumWidth;
                             Slot1dataGridView4.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                             Slot1dataGridView4.Columns[1].ReadOnly = true;
                             // Sorting is turned off on every column because the cell sources and

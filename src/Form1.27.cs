@@ -194,7 +194,7 @@ namespace DAQ_Data_Logger
                         Slot2dataGridView1.Columns[15].Width = 40;
                         // The last column starts at zero width and fills whatever width remains
                         // after the fixed columns.
-                        Slot2dataGridView1.Columns[16].Width = 0;
+                        Slot2dataGridView1.Columns[16].Width = Slot2dataGridView1.Columns[16].MinimumWidth;
                         Slot2dataGridView1.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         // The channel number column cannot be edited. Its values are generated in

@@ -193,7 +193,7 @@ namespace DAQ_Data_Logger
                         Slot2dataGridView2.Columns[15].Width = 40;
                         // Column 16 starts at width 0 but uses Fill, so it takes whatever width
                         // the fixed columns leave.
-                        Slot2dataGridView2.Columns[16].Width = 0;
+                        Slot2dataGridView2.Columns[16].Width = Slot2dataGridView2.Columns[16].MinimumWidth;
                         Slot2dataGridView2.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         // Channel numbers are generated below from the card layout, so the CH
                         // column is not editable.

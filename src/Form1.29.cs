@@ -176,7 +176,7 @@ namespace DAQ_Data_Logger
                         Slot2dataGridView3.Columns[15].Width = 40;
                         // Column 16 starts at width 0 and then fills whatever space the other
                         // columns leave.
-                        Slot2dataGridView3.Columns[16].Width = 0;
+                        Slot2dataGridView3.Columns[16].Width = Slot2dataGridView3.Columns[16].MinimumWidth;
                         Slot2dataGridView3.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         //Setting Freeze Cell

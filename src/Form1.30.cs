@@ -207,7 +207,7 @@ namespace DAQ_Data_Logger
                         Slot2dataGridView4.Columns[15].Width = 40;    //---------AlarmMore
                         // The reserve column starts at width 0 and Fill makes it take up whatever
                         // width is left.
-                        Slot2dataGridView4.Columns[16].Width = 0;    //---------Reserve
+                        Slot2dataGridView4.Columns[16].Width = Slot2dataGridView4.Columns[16].MinimumWidth;    //---------Reserve
                         Slot2dataGridView4.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 

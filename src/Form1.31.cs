@@ -159,7 +159,7 @@ namespace DAQ_Data_Logger
                         Slot3dataGridView1.Columns[14].Width = 70;
                         Slot3dataGridView1.Columns[15].Width = 40;
                         // The last column starts at width 0 and then fills whatever width is left.
-                        Slot3dataGridView1.Columns[16].Width = 0;
+                        Slot3dataGridView1.Columns[16].Width = Slot3dataGridView1.Columns[16].MinimumWidth;
                         Slot3dataGridView1.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         // The channel-number column is filled by this method and is not meant to

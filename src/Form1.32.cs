@@ -177,7 +177,7 @@ namespace DAQ_Data_Logger
                                     Slot3dataGridView2.Columns[15].Width = 40;
                                     // Column 16 starts at zero width and fills whatever space is
                                     // left, so the grid has no empty area on the right.
-                                    Slot3dataGridView2.Columns[16].Width = 0;
+                                    Slot3dataGridView2.Columns[16].Width = Slot3dataGridView2.Columns[16].MinimumWidth;
                                     Slot3dataGridView2.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                                     #endregion
 

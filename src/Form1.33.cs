@@ -161,7 +161,7 @@ namespace DAQ_Data_Logger
                         // Column 16 starts at zero width and takes the space left over through
                         // Fill. Its cells are still given a 30-character limit in every case
                         // below.
-                        Slot3dataGridView3.Columns[16].Width = 0;
+                        Slot3dataGridView3.Columns[16].Width = Slot3dataGridView3.Columns[16].MinimumWidth;
                         Slot3dataGridView3.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         Slot3dataGridView3.Columns[1].ReadOnly = true;
 

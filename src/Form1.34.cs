@@ -162,7 +162,7 @@ namespace DAQ_Data_Logger
                         Slot3dataGridView4.Columns[15].Width = 40;
                         // The last column starts at width 0 and fills whatever width is left. The
                         // grid therefore never shows an empty strip on the right.
-                        Slot3dataGridView4.Columns[16].Width = 0;
+                        Slot3dataGridView4.Columns[16].Width = Slot3dataGridView4.Columns[16].MinimumWidth;
                         Slot3dataGridView4.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         // The channel number is read-only for the whole column. It comes from the
                         // slot numbering below.

@@ -148,7 +148,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView1.Columns[15].Width = 40;
                         // The last column starts at zero width and Fill mode makes it take up
                         // whatever width is left.
-                        Slot4dataGridView1.Columns[16].Width = 0;
+                        Slot4dataGridView1.Columns[16].Width = Slot4dataGridView1.Columns[16].MinimumWidth;
                         Slot4dataGridView1.Columns[16].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
                         Slot4dataGridView1.Columns[1].ReadOnly = true;
                         for (int j = 0; j < Slot4dataGridView1.ColumnCount; j++)

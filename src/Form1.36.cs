@@ -144,7 +144,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView2.Columns[15].Width = 40;
                         // The last column takes whatever width remains. This lets the fixed widths
                         // above stay unchanged when the grid is resized.
-                        Slot4dataGridView2.Columns[16].Width = 0;
+                        Slot4dataGridView2.Columns[16].Width = Slot4dataGridView2.Columns[16].MinimumWidth;
                         Slot4dataGridView2.Columns[16].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
                         Slot4dataGridView2.Columns[1].ReadOnly = true;
                         for (int i = 0; i < Slot4dataGridView2.ColumnCount; i++)

@@ -146,7 +146,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView3.Columns[15].Width = 40;
                         // The comment column starts at zero width and fills whatever space the
                         // fixed-width columns leave.
-                        Slot4dataGridView3.Columns[16].Width = 0;
+                        Slot4dataGridView3.Columns[16].Width = Slot4dataGridView3.Columns[16].MinimumWidth;
                         Slot4dataGridView3.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         Slot4dataGridView3.Columns[1].ReadOnly = true;
                         // Sorting is turned off on every column, so the row order always matches

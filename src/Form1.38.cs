@@ -192,7 +192,7 @@ namespace DAQ_Data_Logger
                             // Width 0 with Fill makes the last column absorb whatever width the
                             // fixed columns leave. The grid therefore has no empty strip on the
                             // right.
-                            Slot4dataGridView4.Columns[16].Width = 0;  //NULL
+                            Slot4dataGridView4.Columns[16].Width = Slot4dataGridView4.Columns[16].MinimumWidth;  //NULL
                             Slot4dataGridView4.Columns[16].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                             Slot4dataGridView4.Columns[1].ReadOnly = true;//鎖定Channel
@@ -421,7 +421,7 @@ namespace DAQ_Data_Logger
                         ScanData1dataGridView.Columns[7].Width = 100;
                         ScanData1dataGridView.Columns[8].Width = 100;
                         // Column 9 fills whatever width remains.
-                        ScanData1dataGridView.Columns[9].Width = 0;
+                        ScanData1dataGridView.Columns[9].Width = ScanData1dataGridView.Columns[9].MinimumWidth;
                         ScanData1dataGridView.Columns[9].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         ScanData1dataGridView.Columns[1].ReadOnly = true;//鎖定Channel
@@ -529,7 +529,7 @@ namespace DAQ_Data_Logger
                         ScanData2dataGridView.Columns[6].Width = 100;
                         ScanData2dataGridView.Columns[7].Width = 100;
                         ScanData2dataGridView.Columns[8].Width = 100;
-                        ScanData2dataGridView.Columns[9].Width = 0;
+                        ScanData2dataGridView.Columns[9].Width = ScanData2dataGridView.Columns[9].MinimumWidth;
                         ScanData2dataGridView.Columns[9].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         ScanData2dataGridView.Columns[1].ReadOnly = true;//鎖定Channel
@@ -637,7 +637,7 @@ namespace DAQ_Data_Logger
                         ScanData3dataGridView.Columns[6].Width = 100;
                         ScanData3dataGridView.Columns[7].Width = 100;
                         ScanData3dataGridView.Columns[8].Width = 100;
-                        ScanData3dataGridView.Columns[9].Width = 0;
+                        ScanData3dataGridView.Columns[9].Width = ScanData3dataGridView.Columns[9].MinimumWidth;
                         ScanData3dataGridView.Columns[9].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                         ScanData3dataGridView.Columns[1].ReadOnly = true;//鎖定Channel

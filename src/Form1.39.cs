@@ -56,7 +56,7 @@ namespace DAQ_Data_Logger
                     ScanData4dataGridView.Columns[8].Width = 100;
                     // Column 9 starts at zero width and Fill mode makes it take whatever space the
                     // fixed widths above leave.
-                    ScanData4dataGridView.Columns[9].Width = 0;
+                    ScanData4dataGridView.Columns[9].Width = ScanData4dataGridView.Columns[9].MinimumWidth;
                     ScanData4dataGridView.Columns[9].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
                     ScanData4dataGridView.Columns[1].ReadOnly = true;
 

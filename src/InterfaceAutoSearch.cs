@@ -198,8 +198,8 @@ namespace DAQ_Data_Logger
             // Columns are addressed by position here, so these indexes must follow the column
             // order built in GetAutoSearchTable. Index and Interface are given zero width to keep
             // them out of view, since the click handlers still read them.
-            AutoSearchdataGridView.Columns[0].Width = 0;    //"Index"
-            AutoSearchdataGridView.Columns[1].Width = 0;    //"Interface"
+            AutoSearchdataGridView.Columns[0].Width = AutoSearchdataGridView.Columns[0].MinimumWidth;    //"Index"
+            AutoSearchdataGridView.Columns[1].Width = AutoSearchdataGridView.Columns[1].MinimumWidth;    //"Interface"
             AutoSearchdataGridView.Columns[2].Width = 30;    //"Set"
             AutoSearchdataGridView.Columns[3].Width = 125;    //"Model"
             AutoSearchdataGridView.Columns[4].Width = 130;    //"Serial"
