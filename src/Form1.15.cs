@@ -96,6 +96,9 @@ namespace DAQ_Data_Logger
                 }
 
             };
+            // An unset check box reads as unchecked (Mono reports DBNull for it, not false).
+            DT.Columns["Scan"].DefaultValue = false;
+            DT.Columns["Scale"].DefaultValue = false;
 
             return DT;
         }
@@ -115,6 +118,7 @@ namespace DAQ_Data_Logger
                 }
 
             };
+            DT.Columns["Scan"].DefaultValue = false;
 
             return DT;
         }

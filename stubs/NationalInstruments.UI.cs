@@ -276,8 +276,6 @@ namespace NationalInstruments.UI
         public void AddRange(T[] items) { foreach (T item in items) Add(item); }
 
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); added(item); changed(); }
-        protected override void SetItem(int index, T item) { base.SetItem(index, item); added(item); changed(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); changed(); }
         protected override void ClearItems() { base.ClearItems(); changed(); }
     }
 }
