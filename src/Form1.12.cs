@@ -574,6 +574,11 @@ namespace DAQ_Data_Logger
                                                 Global.GraphBufferTime2[Global.GraphDisplayBuffer_InPtr[1]] = Global.ScanSweepDateTime[1];
                                                 if (Global.ScanSweepTotalCount[1] == 1)Global.ScanFirstSweeptDateTime[1] = Global.ScanSweepDateTime[1];
 
+                                            }
+                                            // The display ring moves on after the sweep's last channel, so every channel of
+                                            // the sweep is written to the same slot.
+                                            if (i == Global.ScanChannelTotalCount[1] - 1)
+                                            {
                                                 // Same ring-buffer rule as the instrument path: the
                                                 // first lap is allowed, and later collisions drop
                                                 // the oldest sweep.
@@ -1221,6 +1226,11 @@ namespace DAQ_Data_Logger
                                                         Global.GraphBufferTime2[Global.GraphDisplayBuffer_InPtr[1]] = Global.ScanSweepDateTime[1];
                                                         if (Global.ScanSweepTotalCount[1] == 1) Global.ScanFirstSweeptDateTime[1] = Global.ScanSweepDateTime[1];
 
+                                                    }
+                                                    // The display ring moves on after the sweep's last channel, so every channel of
+                                                    // the sweep is written to the same slot.
+                                                    if (k == Global.ScanChannelTotalCount[1] - 1)
+                                                    {
                                                         // Display ring buffer: when In reaches Out after the
                                                         // first lap, Out is pushed one ahead so the oldest
                                                         // sweep is dropped. The restart flag lets the very

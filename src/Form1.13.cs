@@ -587,6 +587,11 @@ namespace DAQ_Data_Logger
                                                 {
                                                     Global.ScanFirstSweeptDateTime[2] = Global.ScanSweepDateTime[2];
                                                 }
+                                            }
+                                            // The display ring moves on after the sweep's last channel, so every channel of
+                                            // the sweep is written to the same slot.
+                                            if (i == Global.ScanChannelTotalCount[2] - 1)
+                                            {
                                                 // A ring that has filled: when the write pointer
                                                 // reaches the read pointer after the first lap, the
                                                 // oldest entry is dropped by moving out one ahead.
@@ -1220,6 +1225,11 @@ namespace DAQ_Data_Logger
                                                         {
                                                             Global.ScanFirstSweeptDateTime[2] = Global.ScanSweepDateTime[2];
                                                         }
+                                                    }
+                                                    // The display ring moves on after the sweep's last channel, so every channel of
+                                                    // the sweep is written to the same slot.
+                                                    if (k == Global.ScanChannelTotalCount[2] - 1)
+                                                    {
                                                         if (Global.GraphDisplayBuffer_InPtr[2] == Global.GraphDisplayBuffer_OutPtr[2])
                                                         {
                                                             if (Global.GraphDisplayBufferReStartFlag[2])

@@ -660,6 +660,11 @@ namespace DAQ_Data_Logger
                                                     Global.ScanFirstSweeptDateTime[ResourceNumber] = Global.ScanSweepDateTime[ResourceNumber];
                                                 }
 
+                                            }
+                                            // The display ring moves on after the sweep's last channel, so every channel of
+                                            // the sweep is written to the same slot.
+                                            if (j == Global.ScanChannelTotalCount[ResourceNumber] - 1)
+                                            {
                                                 // When In catches up with Out the ring is full, so
                                                 // Out moves one ahead and the oldest sweep is
                                                 // dropped. The restart flag makes the very first
@@ -1448,6 +1453,11 @@ namespace DAQ_Data_Logger
                                                             Global.ScanFirstSweeptDateTime[ResourceNumber] = Global.ScanSweepDateTime[ResourceNumber];
                                                         }
 
+                                                    }
+                                                    // The display ring moves on after the sweep's last channel, so every channel of
+                                                    // the sweep is written to the same slot.
+                                                    if (c == Global.ScanChannelTotalCount[ResourceNumber] - 1)
+                                                    {
                                                         if (Global.GraphDisplayBuffer_InPtr[ResourceNumber] == Global.GraphDisplayBuffer_OutPtr[ResourceNumber])
                                                         {
                                                             if (Global.GraphDisplayBufferReStartFlag[ResourceNumber])

@@ -72,7 +72,7 @@ namespace DAQ_Data_Logger
 
                 if (folderBrowserDialog1.SelectedPath != null)
                 {
-                    Global.DataLogViewLoadFilePath[0] = folderBrowserDialog1.SelectedPath;
+                    Global.DataLogViewLoadFilePath[0] = folderBrowserDialog1.SelectedPath.Replace('/', '\\'); // cut at backslashes below
 
                     SlashIndexValue = Global.DataLogViewLoadFilePath[0].LastIndexOf("\\");
                     SlashLength = Global.DataLogViewLoadFilePath[0].Length - SlashIndexValue;

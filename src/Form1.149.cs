@@ -87,7 +87,7 @@ namespace DAQ_Data_Logger
 
                 if (MyFolderBrowserDialog1.SelectedPath != null)
                 {
-                    Global.DataLogViewLoadFilePath[1] = MyFolderBrowserDialog1.SelectedPath;
+                    Global.DataLogViewLoadFilePath[1] = MyFolderBrowserDialog1.SelectedPath.Replace('/', '\\'); // cut at backslashes below
                     MyCount = Global.DataLogViewLoadFilePath[1].LastIndexOf("\\");
                     MyCount1 = Global.DataLogViewLoadFilePath[1].Length - MyCount;
                     // The chosen folder's own name becomes the base name of the log files. A

@@ -81,7 +81,7 @@ namespace DAQ_Data_Logger
                 Global.SaveFilePathSaveUserFlag[3] = false;
                 if ((fDlgSave.SelectedPath != null))
                 {
-                    Global.DataLogViewLoadFilePath[3] = fDlgSave.SelectedPath;
+                    Global.DataLogViewLoadFilePath[3] = fDlgSave.SelectedPath.Replace('/', '\\'); // cut at backslashes below
                     temp1 = Global.DataLogViewLoadFilePath[3].LastIndexOf(@"\");
                     temp2 = (Global.DataLogViewLoadFilePath[3].Length - temp1);
                     // The folder's own name becomes the base file name; with path "...\Run7" this
@@ -351,29 +351,29 @@ namespace DAQ_Data_Logger
                                 // The three channel pickers are refilled from the same list so
                                 // their positions match; stored cursor indexes are applied
                                 // afterwards and throw if they exceed the new item count.
-                                this.HistogramChannel3ComboBox.Items.Clear();
-                                this.PriCursorChannel3ComboBox.Items.Clear();
-                                this.SecCursorChannel3ComboBox.Items.Clear();
+                                this.HistogramChannel4ComboBox.Items.Clear();
+                                this.PriCursorChannel4ComboBox.Items.Clear();
+                                this.SecCursorChannel4ComboBox.Items.Clear();
                                 if ((Global.DataLogViewChannelEnableListStringCount[3] > 0))
                                 {
                                     for (i = 0; (i < Global.DataLogViewChannelEnableListStringCount[3]); i++)
                                     {
-                                        this.HistogramChannel3ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
-                                        this.PriCursorChannel3ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
-                                        this.SecCursorChannel3ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
+                                        this.HistogramChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
+                                        this.PriCursorChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
+                                        this.SecCursorChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
                                     }
-                                    this.HistogramChannel3ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
-                                    this.PriCursorChannel3ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
-                                    this.SecCursorChannel3ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[3];
+                                    this.HistogramChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
+                                    this.PriCursorChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
+                                    this.SecCursorChannel4ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[3];
                                 }
                                 else
                                 {
-                                    this.HistogramChannel3ComboBox.Items.Add("NONE");
-                                    this.PriCursorChannel3ComboBox.Items.Add("NONE");
-                                    this.SecCursorChannel3ComboBox.Items.Add("NONE");
-                                    this.HistogramChannel3ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
-                                    this.PriCursorChannel3ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
-                                    this.SecCursorChannel3ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[3];
+                                    this.HistogramChannel4ComboBox.Items.Add("NONE");
+                                    this.PriCursorChannel4ComboBox.Items.Add("NONE");
+                                    this.SecCursorChannel4ComboBox.Items.Add("NONE");
+                                    this.HistogramChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
+                                    this.PriCursorChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
+                                    this.SecCursorChannel4ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[3];
                                 }
                             }
                             this.waveformGraph4.Plots.Clear();

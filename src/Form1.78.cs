@@ -523,9 +523,9 @@ namespace DAQ_Data_Logger
 						}
 					}
 					// After all points are in, the X axis switches to an exact auto-scale so that
-					// the whole page fits. The Y axis stays fixed.
+					// the whole page fits, and the Y axis scales to the page as for graphs 3 and 4.
 					waveformGraph1.XAxes[0].Mode = AxisMode.AutoScaleExact;
-					waveformGraph1.YAxes[0].Mode = AxisMode.Fixed;
+					waveformGraph1.YAxes[0].Mode = AxisMode.AutoScaleLoose;
 					Global.GraphXScaleLowScaleSave[0] = waveformGraph1.XAxes[0].Range.Minimum;
 					Global.GraphXScaleHighScaleSave[0] = waveformGraph1.XAxes[0].Range.Maximum;
 					// Invoked on the UI thread to reset the graph view tools once the redraw is
@@ -621,7 +621,7 @@ namespace DAQ_Data_Logger
 						}
 					}
 					waveformGraph2.XAxes[0].Mode = AxisMode.AutoScaleExact;
-					waveformGraph2.YAxes[0].Mode = AxisMode.Fixed;
+					waveformGraph2.YAxes[0].Mode = AxisMode.AutoScaleLoose;
 					Global.GraphXScaleLowScaleSave[1] = waveformGraph2.XAxes[0].Range.Minimum;
 					Global.GraphXScaleHighScaleSave[1] = waveformGraph2.XAxes[0].Range.Maximum;
 					this.Invoke(new UpdateGroupBoxHandler(GraphViewToolClear2), new object[] { true });

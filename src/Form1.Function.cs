@@ -63,7 +63,7 @@ namespace DAQ_Data_Logger
                 // Places the cursor two bin widths to the right of the axis minimum. For example,
                 // a minimum of 0 and a bin width of 0.5 put it at 1.0. The position is reset even
                 // when the cursor is being hidden, so it reappears in the same spot next time.
-                HisX2Cursor1.XPosition = HistogramXAxis1.Range.Minimum + Global.HistogramBinsWidth[1] * 2;
+                HisX2Cursor1.XPosition = HistogramXAxis2.Range.Minimum + Global.HistogramBinsWidth[1] * 2;
 
             }
             catch (Exception ex)
@@ -132,7 +132,7 @@ namespace DAQ_Data_Logger
                 scatterGraph3.InteractionModeDefault = scatterGraph3.InteractionModeDefault & (~GraphDefaultInteractionMode.PanXY);
 
                 // Same position rule: the axis minimum plus two bin widths of histogram 3.
-                HisX3Cursor1.XPosition = HistogramXAxis1.Range.Minimum + Global.HistogramBinsWidth[2] * 2;
+                HisX3Cursor1.XPosition = HistogramXAxis3.Range.Minimum + Global.HistogramBinsWidth[2] * 2;
 
             }
             catch (Exception ex)
@@ -195,7 +195,7 @@ namespace DAQ_Data_Logger
                 scatterGraph4.InteractionModeDefault = scatterGraph4.InteractionModeDefault & (~GraphDefaultInteractionMode.PanXY);
 
                 // Same position rule: the axis minimum plus two bin widths of histogram 4.
-                HisX4Cursor1.XPosition = HistogramXAxis1.Range.Minimum + Global.HistogramBinsWidth[3] * 2;
+                HisX4Cursor1.XPosition = HistogramXAxis4.Range.Minimum + Global.HistogramBinsWidth[3] * 2;
 
             }
             catch (Exception ex)

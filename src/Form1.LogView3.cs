@@ -61,7 +61,7 @@ namespace DAQ_Data_Logger
                 Global.SaveFilePathSaveUserFlag[2] = false;
                 if (fbDialog.SelectedPath != null)
                 {
-                    Global.DataLogViewLoadFilePath[2] = fbDialog.SelectedPath;
+                    Global.DataLogViewLoadFilePath[2] = fbDialog.SelectedPath.Replace('/', '\\'); // cut at backslashes below
                     // Splits the chosen folder into its last segment, which is also the base name
                     // of the numbered files, and the full path with a trailing backslash. Example:
                     // "C:\Users\x\Documents\Log1" gives the name "Log1".

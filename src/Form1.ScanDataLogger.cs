@@ -566,9 +566,7 @@ namespace DAQ_Data_Logger
                                             //Buffer For Display in Histogram and Standard Deviation
                                             Global.HistogramBufferArray1[channel_count, Global.GraphDisplayBuffer_InPtr[0]] = GraphDataBufferArray1[GraphDataBufferArray_InPtr[0], channel_count];
 
-                                            // Time and ring-pointer updates happen once per sweep,
-                                            // on channel 0. The per-channel value writes above use
-                                            // the pointer before it moves.
+                                            // The time is saved once per sweep, on channel 0.
                                             if (channel_count == 0)//Save Time
                                             {
                                                 GraphDataBufferArrayTimeSpan1[GraphDataBufferArray_InPtr[0]] = System.Convert.ToDouble(string_temp3, new System.Globalization.CultureInfo("en-US"));
@@ -583,6 +581,11 @@ namespace DAQ_Data_Logger
                                                     Global.ScanFirstSweeptDateTime[0] = Global.ScanSweepDateTime[0];
                                                 }
 
+                                            }
+                                            // The display ring moves on after the sweep's last channel, so every channel of
+                                            // the sweep is written to the same slot.
+                                            if (channel_count == Global.ScanChannelTotalCount[0] - 1)
+                                            {
                                                 // In equal to Out means either empty (right after a
                                                 // restart) or full. When full, Out moves to the slot
                                                 // after In so the oldest sample is dropped. For
@@ -1243,6 +1246,11 @@ namespace DAQ_Data_Logger
                                                             Global.ScanFirstSweeptDateTime[0] = Global.ScanSweepDateTime[0];
                                                         }
 
+                                                    }
+                                                    // The display ring moves on after the sweep's last channel, so every channel of
+                                                    // the sweep is written to the same slot.
+                                                    if (channel_count == Global.ScanChannelTotalCount[0] - 1)
+                                                    {
                                                         if (Global.GraphDisplayBuffer_InPtr[0] == Global.GraphDisplayBuffer_OutPtr[0])
                                                         {
                                                             if (Global.GraphDisplayBufferReStartFlag[0] == true)

@@ -49,13 +49,12 @@ namespace DAQ_Data_Logger
                         // after this call.
                         ChangeDataLogInterval1(0);
 
-                        // The en-US culture keeps the digits free of local group or decimal
-                        // separators, so the NumericUpDown text parses the same on any Windows
-                        // locale.
-                        LogIntervalHour1NumericUpDown.Text = Global.DataLogIntervalHour[0].ToString(new CultureInfo("en-US"));
-                        LogIntervalMin1NumericUpDown.Text = Global.DataLogIntervalMin[0].ToString(new CultureInfo("en-US"));
-                        LogIntervalSec1NumericUpDown.Text = Global.DataLogIntervalSec[0].ToString(new CultureInfo("en-US"));
-                        LogIntervalms1NumericUpDown.Text = Global.DataLogIntervalms[0].ToString(new CultureInfo("en-US"));
+                        // Setting Value (not Text, which Mono leaves unparsed) raises ValueChanged,
+                        // so the toolbar interval and Global.ScanIntervalString follow at once.
+                        LogIntervalHour1NumericUpDown.Value = (decimal)Global.DataLogIntervalHour[0];
+                        LogIntervalMin1NumericUpDown.Value = (decimal)Global.DataLogIntervalMin[0];
+                        LogIntervalSec1NumericUpDown.Value = (decimal)Global.DataLogIntervalSec[0];
+                        LogIntervalms1NumericUpDown.Value = (decimal)Global.DataLogIntervalms[0];
 
                         // In demo mode no card names are read back. The simulated module numbers
                         // are used directly as card model indices, so each must be a valid index
@@ -226,10 +225,10 @@ namespace DAQ_Data_Logger
 
                         // Uses index 1 of the interval arrays. The control number is one higher
                         // than the array index throughout this block.
-                        LogIntervalHour2NumericUpDown.Text = Global.DataLogIntervalHour[1].ToString(new CultureInfo("en-US"));
-                        LogIntervalMin2NumericUpDown.Text = Global.DataLogIntervalMin[1].ToString(new CultureInfo("en-US"));
-                        LogIntervalSec2NumericUpDown.Text = Global.DataLogIntervalSec[1].ToString(new CultureInfo("en-US"));
-                        LogIntervalms2NumericUpDown.Text = Global.DataLogIntervalms[1].ToString(new CultureInfo("en-US"));
+                        LogIntervalHour2NumericUpDown.Value = (decimal)Global.DataLogIntervalHour[1];
+                        LogIntervalMin2NumericUpDown.Value = (decimal)Global.DataLogIntervalMin[1];
+                        LogIntervalSec2NumericUpDown.Value = (decimal)Global.DataLogIntervalSec[1];
+                        LogIntervalms2NumericUpDown.Value = (decimal)Global.DataLogIntervalms[1];
 
                         // Simulated models must be valid ScanSlotCardLabel indices, as for
                         // instrument 1.
@@ -389,10 +388,10 @@ namespace DAQ_Data_Logger
                         ConfigureChannels3.Enabled = true;
                         ChangeDataLogInterval3(0);
 
-                        LogIntervalHour3NumericUpDown.Text = Global.DataLogIntervalHour[2].ToString(new CultureInfo("en-US"));
-                        LogIntervalMin3NumericUpDown.Text = Global.DataLogIntervalMin[2].ToString(new CultureInfo("en-US"));
-                        LogIntervalSec3NumericUpDown.Text = Global.DataLogIntervalSec[2].ToString(new CultureInfo("en-US"));
-                        LogIntervalms3NumericUpDown.Text = Global.DataLogIntervalms[2].ToString(new CultureInfo("en-US"));
+                        LogIntervalHour3NumericUpDown.Value = (decimal)Global.DataLogIntervalHour[2];
+                        LogIntervalMin3NumericUpDown.Value = (decimal)Global.DataLogIntervalMin[2];
+                        LogIntervalSec3NumericUpDown.Value = (decimal)Global.DataLogIntervalSec[2];
+                        LogIntervalms3NumericUpDown.Value = (decimal)Global.DataLogIntervalms[2];
 
                         // In demo mode the simulated model numbers are used as label indices and
                         // must stay within ScanSlotCardLabel.
@@ -548,10 +547,10 @@ namespace DAQ_Data_Logger
                         ConfigureChannels4.Enabled = true;
                         ChangeDataLogInterval4(0);
 
-                        LogIntervalHour4NumericUpDown.Text = Global.DataLogIntervalHour[3].ToString(new CultureInfo("en-US"));
-                        LogIntervalMin4NumericUpDown.Text = Global.DataLogIntervalMin[3].ToString(new CultureInfo("en-US"));
-                        LogIntervalSec4NumericUpDown.Text = Global.DataLogIntervalSec[3].ToString(new CultureInfo("en-US"));
-                        LogIntervalms4NumericUpDown.Text = Global.DataLogIntervalms[3].ToString(new CultureInfo("en-US"));
+                        LogIntervalHour4NumericUpDown.Value = (decimal)Global.DataLogIntervalHour[3];
+                        LogIntervalMin4NumericUpDown.Value = (decimal)Global.DataLogIntervalMin[3];
+                        LogIntervalSec4NumericUpDown.Value = (decimal)Global.DataLogIntervalSec[3];
+                        LogIntervalms4NumericUpDown.Value = (decimal)Global.DataLogIntervalms[3];
 
                         // The simulated model numbers for instrument 4 index ScanSlotCardLabel
                         // directly.

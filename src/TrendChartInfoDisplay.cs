@@ -544,6 +544,9 @@ namespace DAQ_Data_Logger
                         break;
                 }
             }
+            // The EN tick is committed here, so the refresh that follows rebuilds the table with
+            // no cell left in edit (under Mono a bound grid then takes no new rows).
+            dataGridView1.EndEdit();
         }
 
         /// <summary>

@@ -258,7 +258,7 @@ namespace NationalInstruments.UI
                 x = value;
                 int i = plot == null ? -1 : plot.Nearest(value);
                 if (i >= 0) { x = plot.X(i); y = plot.Y(i); }
-                if (Graph != null) Graph.Redraw();
+                if (Graph != null) Graph.OnCursorMoved();
             }
         }
 
