@@ -330,6 +330,7 @@ namespace DAQ_Data_Logger
             // above is built, so designer code and any handler it wires up can already see
             // non-null members.
             InitializeComponent();
+            KeepToolStripTextBoxSizes(this, new System.ComponentModel.ComponentResourceManager(typeof(Form1)));
             //防止因高速刷新導致畫面閃爍得作法
             this.DoubleBuffered = true;
             // DataGridView.DoubleBuffered is a protected property, so it can only be set from

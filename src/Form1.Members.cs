@@ -17,6 +17,27 @@ namespace DAQ_Data_Logger
             Chinese_S = 2
         }
 
+        /// <summary>
+        /// Mono lays a tool strip text box out at the width of its text, not at the size its
+        /// resources give it (an empty monitor or page box would be 0 wide), so that size is kept
+        /// as the hosted text box's minimum.
+        /// </summary>
+        private static void KeepToolStripTextBoxSizes(Control parent, System.ComponentModel.ComponentResourceManager resources)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is ToolStrip strip)
+                {
+                    foreach (ToolStripItem item in strip.Items)
+                    {
+                        if (item is ToolStripTextBox box && resources.GetObject(box.Name + ".Size") is System.Drawing.Size size)
+                            box.TextBox.MinimumSize = size;
+                    }
+                }
+                KeepToolStripTextBoxSizes(control, resources);
+            }
+        }
+
         #region Record status (UpdateRecordStatus / UpdateRecordNumberStr)
         // Record state of instruments 1 to 4 (index 0 to 3), read and written by UpdateRecordStatus.
         private bool[] StartFlag = new bool[4];
