@@ -47,10 +47,10 @@ namespace DAQ_Data_Logger
                 switch (SlotConfigure1.SelectedIndex)
                 {
                     case 0:
-                        // CurrentCell is read only when the slot reports at least one channel. A
-                        // grid with no rows has no current cell, so CurrentCell is then null and
-                        // reading RowIndex would throw.
-                        if (Global.ScanSlot1TotalChannel[0] > 0)
+                        // CurrentCell is read only when the table has one. A grid with no rows,
+                        // or one whose current cell Paste has cleared, has none, and reading
+                        // RowIndex would throw.
+                        if (Slot1dataGridView1.CurrentCell != null)
                         {
                             RowNumber = Slot1dataGridView1.CurrentCell.RowIndex;
                             ColumnNumber = Slot1dataGridView1.CurrentCell.ColumnIndex;
@@ -61,7 +61,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 1:
-                        if (Global.ScanSlot2TotalChannel[0] > 0)
+                        if (Slot2dataGridView1.CurrentCell != null)
                         {
                             RowNumber = Slot2dataGridView1.CurrentCell.RowIndex;
                             ColumnNumber = Slot2dataGridView1.CurrentCell.ColumnIndex;
@@ -69,7 +69,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 2:
-                        if (Global.ScanSlot3TotalChannel[0] > 0)
+                        if (Slot3dataGridView1.CurrentCell != null)
                         {
                             RowNumber = Slot3dataGridView1.CurrentCell.RowIndex;
                             ColumnNumber = Slot3dataGridView1.CurrentCell.ColumnIndex;
@@ -81,7 +81,7 @@ namespace DAQ_Data_Logger
                     // selected.
                     case 3:
                     default:
-                        if (Global.ScanSlot4TotalChannel[0] > 0)
+                        if (Slot4dataGridView1.CurrentCell != null)
                         {
                             RowNumber = Slot4dataGridView1.CurrentCell.RowIndex;
                             ColumnNumber = Slot4dataGridView1.CurrentCell.ColumnIndex;
@@ -105,7 +105,7 @@ namespace DAQ_Data_Logger
                 switch (SlotConfigure2.SelectedIndex)
                 {
                     case 0:
-                        if (Global.ScanSlot1TotalChannel[1] > 0)
+                        if (Slot1dataGridView2.CurrentCell != null)
                         {
                             RowNumber = Slot1dataGridView2.CurrentCell.RowIndex;
                             ColumnNumber = Slot1dataGridView2.CurrentCell.ColumnIndex;
@@ -113,7 +113,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 1:
-                        if (Global.ScanSlot2TotalChannel[1] > 0)
+                        if (Slot2dataGridView2.CurrentCell != null)
                         {
                             RowNumber = Slot2dataGridView2.CurrentCell.RowIndex;
                             ColumnNumber = Slot2dataGridView2.CurrentCell.ColumnIndex;
@@ -121,7 +121,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 2:
-                        if (Global.ScanSlot3TotalChannel[1] > 0)
+                        if (Slot3dataGridView2.CurrentCell != null)
                         {
                             RowNumber = Slot3dataGridView2.CurrentCell.RowIndex;
                             ColumnNumber = Slot3dataGridView2.CurrentCell.ColumnIndex;
@@ -130,7 +130,7 @@ namespace DAQ_Data_Logger
                         break;
                     case 3:
                     default:
-                        if (Global.ScanSlot4TotalChannel[1] > 0)
+                        if (Slot4dataGridView2.CurrentCell != null)
                         {
                             RowNumber = Slot4dataGridView2.CurrentCell.RowIndex;
                             ColumnNumber = Slot4dataGridView2.CurrentCell.ColumnIndex;
@@ -151,7 +151,7 @@ namespace DAQ_Data_Logger
                 switch (SlotConfigure3.SelectedIndex)
                 {
                     case 0:
-                        if (Global.ScanSlot1TotalChannel[2] > 0)
+                        if (Slot1dataGridView3.CurrentCell != null)
                         {
                             RowNumber = Slot1dataGridView3.CurrentCell.RowIndex;
                             ColumnNumber = Slot1dataGridView3.CurrentCell.ColumnIndex;
@@ -159,7 +159,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 1:
-                        if (Global.ScanSlot2TotalChannel[2] > 0)
+                        if (Slot2dataGridView3.CurrentCell != null)
                         {
                             RowNumber = Slot2dataGridView3.CurrentCell.RowIndex;
                             ColumnNumber = Slot2dataGridView3.CurrentCell.ColumnIndex;
@@ -167,7 +167,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 2:
-                        if (Global.ScanSlot3TotalChannel[2] > 0)
+                        if (Slot3dataGridView3.CurrentCell != null)
                         {
                             RowNumber = Slot3dataGridView3.CurrentCell.RowIndex;
                             ColumnNumber = Slot3dataGridView3.CurrentCell.ColumnIndex;
@@ -176,7 +176,7 @@ namespace DAQ_Data_Logger
                         break;
                     case 3:
                     default:
-                        if (Global.ScanSlot4TotalChannel[2] > 0)
+                        if (Slot4dataGridView3.CurrentCell != null)
                         {
                             RowNumber = Slot4dataGridView3.CurrentCell.RowIndex;
                             ColumnNumber = Slot4dataGridView3.CurrentCell.ColumnIndex;
@@ -197,7 +197,7 @@ namespace DAQ_Data_Logger
                 switch (SlotConfigure4.SelectedIndex)
                 {
                     case 0:
-                        if (Global.ScanSlot1TotalChannel[3] > 0)
+                        if (Slot1dataGridView4.CurrentCell != null)
                         {
                             RowNumber = Slot1dataGridView4.CurrentCell.RowIndex;
                             ColumnNumber = Slot1dataGridView4.CurrentCell.ColumnIndex;
@@ -205,7 +205,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 1:
-                        if (Global.ScanSlot2TotalChannel[3] > 0)
+                        if (Slot2dataGridView4.CurrentCell != null)
                         {
                             RowNumber = Slot2dataGridView4.CurrentCell.RowIndex;
                             ColumnNumber = Slot2dataGridView4.CurrentCell.ColumnIndex;
@@ -213,7 +213,7 @@ namespace DAQ_Data_Logger
                         }
                         break;
                     case 2:
-                        if (Global.ScanSlot3TotalChannel[3] > 0)
+                        if (Slot3dataGridView4.CurrentCell != null)
                         {
                             RowNumber = Slot3dataGridView4.CurrentCell.RowIndex;
                             ColumnNumber = Slot3dataGridView4.CurrentCell.ColumnIndex;
@@ -222,7 +222,7 @@ namespace DAQ_Data_Logger
                         break;
                     case 3:
                     default:
-                        if (Global.ScanSlot4TotalChannel[3] > 0)
+                        if (Slot4dataGridView4.CurrentCell != null)
                         {
                             RowNumber = Slot4dataGridView4.CurrentCell.RowIndex;
                             ColumnNumber = Slot4dataGridView4.CurrentCell.ColumnIndex;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,24 +9,19 @@ namespace DAQ_Data_Logger.Tests
         [Fact]
         public void MainWindowOpensWithMenusToolbarAndFourInstrumentTabsThenExitCloses()
         {
-            Form1 form = Ui.Start();
+            using (App app = App.Start())
+            {
+                Assert.True(app.Form.Visible);
+                var menu = app.Get<MenuStrip>("menuStrip1");
+                Assert.Contains(app.Get<ToolStripMenuItem>("SystemToolStripMenuItem"), menu.Items.Cast<ToolStripItem>());
+                Assert.Contains(app.Get<ToolStripButton>("toolStripStartButton"), app.Get<ToolStrip>("ScanFunctionStrip").Items.Cast<ToolStripItem>());
+                Assert.Equal(4, app.Get<TabControl>("InstrumentTabControl").TabPages.Count);
 
-            Assert.True(form.Visible);
-            var menu = Ui.Get<MenuStrip>(form, "menuStrip1");
-            Assert.Contains(Ui.Get<ToolStripMenuItem>(form, "SystemToolStripMenuItem"), menu.Items.Cast());
-            Assert.True(Ui.Get<ToolStrip>(form, "ScanFunctionStrip").Items.Count > 0);
-            Assert.Equal(4, Ui.Get<TabControl>(form, "InstrumentTabControl").TabPages.Count);
-
-            Ui.Answer(DialogResult.Yes, () => Ui.Click(form, "exitToolStripMenuItem_Click"));
-            Assert.True(form.IsDisposed || !form.Visible);
-        }
-    }
-
-    static class Ext
-    {
-        public static System.Collections.Generic.IEnumerable<ToolStripItem> Cast(this ToolStripItemCollection items)
-        {
-            foreach (ToolStripItem i in items) yield return i;
+                app.Answers.Add(new System.Collections.Generic.KeyValuePair<string, DialogResult>("close", DialogResult.Yes));
+                app.Click("exitToolStripMenuItem_Click");
+                Assert.True(app.Form.IsDisposed);
+                Assert.Contains(app.Messages, m => m.Contains("Are you sure you want to close the program?"));
+            }
         }
     }
 }
