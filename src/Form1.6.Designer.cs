@@ -181,7 +181,7 @@ namespace DAQ_Data_Logger
 
                 //--Graph Display Parameter--
                 Global.TrendChartChannelDisplayTotalCount[2] = 0;
-                Global.FileExportChannelisChangeFlag[0] = true;
+                Global.FileExportChannelisChangeFlag[2] = true;
 
                 for (int i = 0; i < Global.ScanSlot1TotalChannel[2]; i++)
                 {

@@ -334,7 +334,7 @@ namespace DAQ_Data_Logger
 				Global.DataLogViewTotalPage[1] = 0;
 				Global.DataLogViewPage[1] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[1] = true;
-				Global.FileExportChannelisChangeFlag[0] = true;
+				Global.FileExportChannelisChangeFlag[1] = true;
 				LogViewPageMaxNumberToolStripComboBox2.SelectedIndex = 0;
 				LogViewPageMaxNumber1ToolStripComboBox2.SelectedIndex = 0;
 			}
@@ -374,7 +374,7 @@ namespace DAQ_Data_Logger
 				Global.DataLogViewTotalPage[2] = 0;
 				Global.DataLogViewPage[2] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[2] = true;
-				Global.FileExportChannelisChangeFlag[0] = true;
+				Global.FileExportChannelisChangeFlag[2] = true;
 				LogViewPageMaxNumberToolStripComboBox3.SelectedIndex = 0;
 				LogViewPageMaxNumber1ToolStripComboBox3.SelectedIndex = 0;
 			}
@@ -414,7 +414,7 @@ namespace DAQ_Data_Logger
 				Global.DataLogViewTotalPage[3] = 0;
 				Global.DataLogViewPage[3] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[3] = true;
-				Global.FileExportChannelisChangeFlag[0] = true;
+				Global.FileExportChannelisChangeFlag[3] = true;
 				LogViewPageMaxNumberToolStripComboBox4.SelectedIndex = 0;
 				LogViewPageMaxNumber1ToolStripComboBox4.SelectedIndex = 0;
 			}

@@ -248,8 +248,7 @@ namespace DAQ_Data_Logger
                 // enabled list. Its count therefore equals the plot count, which the colour copy
                 // below relies on.
                 Global.TrendChartChannelDisplayTotalCount[1] = 0;
-                // This raises element 0 of the export flag, not element 1.
-                Global.FileExportChannelisChangeFlag[0] = true;
+                Global.FileExportChannelisChangeFlag[1] = true;
 
                 for (int i = 0; i < Global.ScanSlot1TotalChannel[1]; i++)
                 {

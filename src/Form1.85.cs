@@ -240,9 +240,7 @@ namespace DAQ_Data_Logger
 
                 Global.TrendChartChannelDisplayTotalCount[3] = 0;
 
-                // This flags the export channel set at index 0 as changed, even though this method
-                // rebuilds unit 4's lists.
-                Global.FileExportChannelisChangeFlag[0] = true;
+                Global.FileExportChannelisChangeFlag[3] = true;
                 for (int j = 0; j < Global.ScanSlot1TotalChannel[3]; j++)
                 {
                     if (Global.ScanSlot1ChannelParameter[3, j].CH_On == true)
