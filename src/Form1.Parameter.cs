@@ -112,6 +112,13 @@ namespace DAQ_Data_Logger
                 }
             }
 
+            // An edit still open in a slot table (a ticked box not yet left) would keep its own
+            // value over the loaded one, so it is ended first.
+            foreach (DataGridView grid in new DataGridView[] { Slot1dataGridView1, Slot2dataGridView1, Slot3dataGridView1, Slot4dataGridView1, Slot1dataGridView2, Slot2dataGridView2, Slot3dataGridView2, Slot4dataGridView2, Slot1dataGridView3, Slot2dataGridView3, Slot3dataGridView3, Slot4dataGridView3, Slot1dataGridView4, Slot2dataGridView4, Slot3dataGridView4, Slot4dataGridView4 })
+            {
+                grid.EndEdit();
+            }
+
             // The slot tables of each loaded instrument show the loaded setup.
             if (instrumentLoad[0])
             {

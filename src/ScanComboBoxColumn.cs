@@ -6,11 +6,13 @@ namespace DAQ_Data_Logger
 {
     /// <summary>
     /// Combo box column of the slot grids (function, range, speed, alarm mode, alarm out). The
-    /// program keeps a cell's choice in its Style.NullValue and leaves the cell Value null (see
-    /// the note in Form1's constructor): the cell shows NullValue, its list opens on that text and
-    /// an end of edit writes nothing into Value, as the .NET grid does. Mono's own combo cell
-    /// shows an empty text for a null Value, opens its list on the first item and writes the list
-    /// text into Value at every end of edit; these cells keep to the program's way on both.
+    /// program keeps a cell's choice in its Style.NullValue and never sets its Value (see the note
+    /// in Form1's constructor). On .NET a null Value shows NullValue, the list opens on the shown
+    /// text, and the cbSlotN_SelectedIndexChanged handlers move the current cell before the grid
+    /// takes the edit, so Value stays null. Mono's combo cell shows an empty text for a null Value,
+    /// opens its list on the first item (which then cannot be chosen) and writes the list text
+    /// into Value at every end of edit (which then hides any later NullValue); these cells show
+    /// NullValue, open on it and keep their Value.
     /// </summary>
     public class ScanComboBoxColumn : DataGridViewComboBoxColumn
     {
