@@ -591,6 +591,7 @@ namespace DAQ_Data_Logger
             this.Slot3dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView1_CellEndEdit);
             this.Slot3dataGridView1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot3dataGridView1_ColumnWidthChanged);
             this.Slot3dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot3dataGridView1_EditingControlShowing);
+            this.Slot3dataGridView1.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot3dataGridView1.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot3dataGridView_RowContextMenuStripNeeded);
             this.Slot3dataGridView1.SelectionChanged += new System.EventHandler(this.Slot3dataGridView1_SelectionChanged);
             this.Slot3dataGridView1.SizeChanged += new System.EventHandler(this.Slot3dataGridView1_SizeChanged);
@@ -607,6 +608,7 @@ namespace DAQ_Data_Logger
             this.Slot4dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot4dataGridView1_CellEndEdit);
             this.Slot4dataGridView1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot4dataGridView1_ColumnWidthChanged);
             this.Slot4dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot4dataGridView1_EditingControlShowing);
+            this.Slot4dataGridView1.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot4dataGridView1.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot4dataGridView_RowContextMenuStripNeeded);
             this.Slot4dataGridView1.SelectionChanged += new System.EventHandler(this.Slot4dataGridView1_SelectionChanged);
             this.Slot4dataGridView1.SizeChanged += new System.EventHandler(this.Slot4dataGridView1_SizeChanged);
@@ -748,6 +750,7 @@ namespace DAQ_Data_Logger
             this.Slot3dataGridView2.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView2_CellEndEdit);
             this.Slot3dataGridView2.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot3dataGridView2_ColumnWidthChanged);
             this.Slot3dataGridView2.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot3dataGridView2_EditingControlShowing);
+            this.Slot3dataGridView2.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot3dataGridView2.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot3dataGridView_RowContextMenuStripNeeded);
             this.Slot3dataGridView2.SelectionChanged += new System.EventHandler(this.Slot3dataGridView2_SelectionChanged);
             this.Slot3dataGridView2.SizeChanged += new System.EventHandler(this.Slot3dataGridView2_SizeChanged);

@@ -12,6 +12,7 @@ namespace DAQ_Data_Logger
             this.Slot4dataGridView2.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot4dataGridView2_CellEndEdit);
             this.Slot4dataGridView2.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot4dataGridView2_ColumnWidthChanged);
             this.Slot4dataGridView2.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot4dataGridView2_EditingControlShowing);
+            this.Slot4dataGridView2.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot4dataGridView2.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot4dataGridView_RowContextMenuStripNeeded);
             this.Slot4dataGridView2.SelectionChanged += new System.EventHandler(this.Slot4dataGridView2_SelectionChanged);
             this.Slot4dataGridView2.SizeChanged += new System.EventHandler(this.Slot4dataGridView2_SizeChanged);

@@ -527,6 +527,7 @@ namespace DAQ_Data_Logger
             this.Slot3dataGridView4.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView4_CellEndEdit);
             this.Slot3dataGridView4.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot3dataGridView4_ColumnWidthChanged);
             this.Slot3dataGridView4.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot3dataGridView4_EditingControlShowing);
+            this.Slot3dataGridView4.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot3dataGridView4.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot3dataGridView_RowContextMenuStripNeeded);
             this.Slot3dataGridView4.SelectionChanged += new System.EventHandler(this.Slot3dataGridView4_SelectionChanged);
             this.Slot3dataGridView4.SizeChanged += new System.EventHandler(this.Slot3dataGridView4_SizeChanged);
@@ -549,6 +550,7 @@ namespace DAQ_Data_Logger
             this.Slot4dataGridView4.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot4dataGridView4_CellEndEdit);
             this.Slot4dataGridView4.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot4dataGridView4_ColumnWidthChanged);
             this.Slot4dataGridView4.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot4dataGridView4_EditingControlShowing);
+            this.Slot4dataGridView4.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot4dataGridView4.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot4dataGridView_RowContextMenuStripNeeded);
             this.Slot4dataGridView4.SelectionChanged += new System.EventHandler(this.Slot4dataGridView4_SelectionChanged);
             this.Slot4dataGridView4.SizeChanged += new System.EventHandler(this.Slot4dataGridView4_SizeChanged);

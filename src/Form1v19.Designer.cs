@@ -182,6 +182,7 @@ namespace DAQ_Data_Logger
             this.Slot3dataGridView3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView3_CellEndEdit);
             this.Slot3dataGridView3.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot3dataGridView3_ColumnWidthChanged);
             this.Slot3dataGridView3.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot3dataGridView3_EditingControlShowing);
+            this.Slot3dataGridView3.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot3dataGridView3.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot3dataGridView_RowContextMenuStripNeeded);
             this.Slot3dataGridView3.SelectionChanged += new System.EventHandler(this.Slot3dataGridView3_SelectionChanged);
             this.Slot3dataGridView3.SizeChanged += new System.EventHandler(this.Slot3dataGridView3_SizeChanged);
@@ -204,6 +205,7 @@ namespace DAQ_Data_Logger
             this.Slot4dataGridView3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot4dataGridView3_CellEndEdit);
             this.Slot4dataGridView3.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot4dataGridView3_ColumnWidthChanged);
             this.Slot4dataGridView3.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot4dataGridView3_EditingControlShowing);
+            this.Slot4dataGridView3.ContextMenuStrip = this.ContextMenuStrip1;
             this.Slot4dataGridView3.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.Slot4dataGridView_RowContextMenuStripNeeded);
             this.Slot4dataGridView3.SelectionChanged += new System.EventHandler(this.Slot4dataGridView3_SelectionChanged);
             this.Slot4dataGridView3.SizeChanged += new System.EventHandler(this.Slot4dataGridView3_SizeChanged);
