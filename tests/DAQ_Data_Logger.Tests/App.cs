@@ -58,9 +58,14 @@ namespace DAQ_Data_Logger.Tests
             return new App(values);
         }
 
-        /// <summary>One instrument (resource USB0::SIM::1::INSTR) with the given cards and channel lines.</summary>
-        public static string Values(string cards, string channels, string resource = "USB0::SIM::1::INSTR", string serial = "SIM00001")
+        /// <summary>
+        /// One instrument with the given cards and channel lines. Its resource name is new each
+        /// time unless given: the program reloads the last parameters for an instrument it
+        /// connected to before (under the same name), which would carry one test's setup into the next.
+        /// </summary>
+        public static string Values(string cards, string channels, string resource = null, string serial = "SIM00001")
         {
+            resource = resource ?? "USB0::SIM::" + Guid.NewGuid().ToString("N").Substring(0, 8) + "::INSTR";
             return "instrument " + resource + "\nidn TEST,DAQ-96SIM," + serial + ",1.00\n" + cards + "\n" + channels + "\n";
         }
 

@@ -13,7 +13,7 @@ namespace DAQ_Data_Logger.Tests
                 app.Connect();
 
                 Assert.True(Global.ConnectFlag[0]);
-                Assert.Equal("USB0::SIM::1::INSTR", Global.ResourceName[0]);
+                Assert.StartsWith("USB0::SIM::", Global.ResourceName[0]);
                 Assert.Equal(22, app.Get<DataGridView>("Slot1dataGridView1").RowCount);
                 Assert.Equal(40, app.Get<DataGridView>("Slot2dataGridView1").RowCount);
                 Assert.Equal("101", app.Get<DataGridView>("Slot1dataGridView1").Rows[0].Cells[1].Value.ToString());
