@@ -178,7 +178,7 @@ namespace DAQ_Data_Logger.Tests
             };
             Click("connectToolStripMenuItem_Click");
             OnDialog = null;
-            WaitFor(() => Enumerable.Range(0, count).All(i => Global.ConnectFlag[i] && !Global.FirstConnectFlag[i]), 30);
+            WaitFor(() => Enumerable.Range(0, count).All(i => Global.InterfaceAutoResourceName[i] == null || (Global.ConnectFlag[i] && !Global.FirstConnectFlag[i])), 30);
             Pump(500);
         }
 
