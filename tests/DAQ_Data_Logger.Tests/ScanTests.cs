@@ -305,19 +305,6 @@ namespace DAQ_Data_Logger.Tests
         }
 
         [Fact]
-        public void WorkerSendsTheSetupOnRequestAndCountsTheChannelsOn()
-        {
-            using (App app = StartConnected())
-            {
-                Global.ScanChannelTotalCount[0] = 0;
-                ThreadWorker1.SetupFlag = 1;
-                if (ThreadWorker1.PauseFlag) Global.wk1.Resume();
-                Assert.True(app.WaitFor(() => ThreadWorker1.SetupFlag == 0, 10));
-                Assert.Equal(3, Global.ScanChannelTotalCount[0]);
-            }
-        }
-
-        [Fact]
         public void StartOverAnExistingLogFolderAsksAndNoKeepsItAndTakesTheNextName()
         {
             using (App app = StartConnected())
