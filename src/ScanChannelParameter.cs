@@ -7,6 +7,7 @@ namespace DAQ_Data_Logger
     /// Global.ScanSlot1..4ChannelParameter tables. It is a value type: the Save tables hold copies,
     /// which the change check compares field by field with the live tables.
     /// </summary>
+    [Serializable]
     public struct ScanChannelParameter
     {
         //----- Grid columns
@@ -97,6 +98,7 @@ namespace DAQ_Data_Logger
     /// <summary>
     /// Settings of one calculated channel of slot 4 (ScanChannelParameter.ComputerCHPara).
     /// </summary>
+    [Serializable]
     public struct ComputerChannelParameter
     {
         public bool Init;

@@ -7,6 +7,7 @@ namespace DAQ_Data_Logger
     /// One channel of a channel list: the trend chart display list, the export list and the
     /// channel list of a calculated channel.
     /// </summary>
+    [Serializable]
     public struct TrendChartChannelParameter
     {
         public bool Enable;
