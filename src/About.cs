@@ -20,16 +20,17 @@ namespace DAQ_Data_Logger
             InitializeComponent();
             Setfont();
             // The beta string makes the label longer, so it starts 4 pixels further left than the
-            // 149 used for a plain version.
+            // designer's place (149, 181) used for a plain version. The place is taken from the
+            // label, not set again in design coordinates: under Mono the form has already scaled its
+            // controls for the font it finds, and (149, 181) would put the label under VersionDateLabel.
             if (Global.SoftwareBetaVersion)
             {
                 VersionLabel.Text = Global.SoftwareVersion + Global.SoftwareBetaVersionString;
-                VersionLabel.Location = new Point(145, 181);
+                VersionLabel.Left -= 4;
             }
             else
             {
                 VersionLabel.Text = Global.SoftwareVersion;
-                VersionLabel.Location = new Point(149, 181);
             }
 
             VersionDateLabel.Text = Global.SoftwareVersionDateTime;
