@@ -450,10 +450,23 @@ namespace DAQ_Data_Logger
         /// <summary>
         /// Returns whether IsOS reports a server edition when given code 29. GetOS uses it to tell
         /// apart desktop and server versions that share the same version number.
+        /// Where the system has no such call (shlwapi missing, as under Mono, where the version is
+        /// the kernel's) it is not a server.
         /// </summary>
         public static bool IsWindowsServer()
         {
-            return IsOS(Form1.OS_ANYSERVER);
+            try
+            {
+                return IsOS(Form1.OS_ANYSERVER);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
