@@ -71,18 +71,16 @@ namespace DAQ_Data_Logger
             // disabled and shows a generated name, so its text is not copied.
             if (Global.SaveFileNameMode[0] == 2)   //User Define
             {
-                Global.SaveManualFileName[0] = SaveFileName1TextBox.Text;
-
-                // The no-save flag lets one programmatic Text change skip the backup: the visible
-                // name still updates, but SaveManualFileNameSave keeps the user's last typed name.
-                // The flag clears itself so that only the next single change is skipped.
+                // The no-save flag marks the program's own change of the box to the name it shows
+                // (prefix, name and extension): that change leaves the user's name and its saved
+                // copy as they are. The flag clears itself so that only that one change is skipped.
                 if (Global.SaveManualFileNameNoSaveFlag[0])
                 {
                     Global.SaveManualFileNameNoSaveFlag[0] = false;
                     return;
                 }
-                else
-                    Global.SaveManualFileNameSave[0] = Global.SaveManualFileName[0];
+                Global.SaveManualFileName[0] = SaveFileName1TextBox.Text;
+                Global.SaveManualFileNameSave[0] = Global.SaveManualFileName[0];
             }
         }
 
@@ -90,15 +88,13 @@ namespace DAQ_Data_Logger
         {
             if (Global.SaveFileNameMode[1] == 2)   //User Define
             {
-                Global.SaveManualFileName[1] = SaveFileName2TextBox.Text;
-
                 if (Global.SaveManualFileNameNoSaveFlag[1])
                 {
                     Global.SaveManualFileNameNoSaveFlag[1] = false;
                     return;
                 }
-                else
-                    Global.SaveManualFileNameSave[1] = Global.SaveManualFileName[1];
+                Global.SaveManualFileName[1] = SaveFileName2TextBox.Text;
+                Global.SaveManualFileNameSave[1] = Global.SaveManualFileName[1];
             }
         }
 
@@ -106,15 +102,13 @@ namespace DAQ_Data_Logger
         {
             if (Global.SaveFileNameMode[2] == 2)   //User Define
             {
-                Global.SaveManualFileName[2] = SaveFileName3TextBox.Text;
-
                 if (Global.SaveManualFileNameNoSaveFlag[2])
                 {
                     Global.SaveManualFileNameNoSaveFlag[2] = false;
                     return;
                 }
-                else
-                    Global.SaveManualFileNameSave[2] = Global.SaveManualFileName[2];
+                Global.SaveManualFileName[2] = SaveFileName3TextBox.Text;
+                Global.SaveManualFileNameSave[2] = Global.SaveManualFileName[2];
             }
         }
 
@@ -122,15 +116,13 @@ namespace DAQ_Data_Logger
         {
             if (Global.SaveFileNameMode[3] == 2)   //User Define
             {
-                Global.SaveManualFileName[3] = SaveFileName4TextBox.Text;
-
                 if (Global.SaveManualFileNameNoSaveFlag[3])
                 {
                     Global.SaveManualFileNameNoSaveFlag[3] = false;
                     return;
                 }
-                else
-                    Global.SaveManualFileNameSave[3] = Global.SaveManualFileName[3];
+                Global.SaveManualFileName[3] = SaveFileName4TextBox.Text;
+                Global.SaveManualFileNameSave[3] = Global.SaveManualFileName[3];
             }
         }
 
@@ -170,8 +162,8 @@ namespace DAQ_Data_Logger
 
         private void SaveFileName1TextBox_Leave(object sender, EventArgs e)
         {
-            // Leaving the box shows the current manual name again, which may differ from the saved
-            // copy if a flagged change skipped the backup.
+            // Leaving the box shows the current manual name again in place of a name the program
+            // put there.
             if (Global.SaveFileNameMode[0] == 2)   //User Define
             {
                 SaveFileName1TextBox.Text = Global.SaveManualFileName[0];

@@ -589,9 +589,10 @@ namespace DAQ_Data_Logger
                 else
                 {
                     text = Global.SaveFirstFileName[0] + Global.SaveManualFileName[0];
-                    // Only the manual mode sets this flag. Other modes leave its current value as
-                    // it is.
-                    Global.SaveManualFileNameNoSaveFlag[0] = true;
+                    // Only the manual mode sets this flag, and only for the name the text box shows
+                    // (no sub count, with extension); the other forms clear it, so that it is not
+                    // left set for a later change of the box. Other modes leave its value as it is.
+                    Global.SaveManualFileNameNoSaveFlag[0] = !sub && ext;
                 }
 
 
@@ -648,7 +649,7 @@ namespace DAQ_Data_Logger
                 else
                 {
                     text = Global.SaveFirstFileName[1] + Global.SaveManualFileName[1];
-                    Global.SaveManualFileNameNoSaveFlag[1] = true;
+                    Global.SaveManualFileNameNoSaveFlag[1] = !sub && ext;
                 }
 
 
@@ -701,7 +702,7 @@ namespace DAQ_Data_Logger
                 else
                 {
                     text = Global.SaveFirstFileName[2] + Global.SaveManualFileName[2];
-                    Global.SaveManualFileNameNoSaveFlag[2] = true;
+                    Global.SaveManualFileNameNoSaveFlag[2] = !sub && ext;
                 }
 
 
@@ -755,7 +756,7 @@ namespace DAQ_Data_Logger
                 else
                 {
                     text = Global.SaveFirstFileName[3] + Global.SaveManualFileName[3];
-                    Global.SaveManualFileNameNoSaveFlag[3] = true;
+                    Global.SaveManualFileNameNoSaveFlag[3] = !sub && ext;
                 }
 
 

@@ -200,6 +200,37 @@ namespace DAQ_Data_Logger.Tests
         }
 
         [Fact]
+        public void ManualNameKeepsItsFolderAndEachFileItsNameThroughSplitsAndTheNextStart()
+        {
+            using (App app = StartConnected())
+            {
+                try
+                {
+                    app.Get<RadioButton>("LogManualName1RadioButton").Checked = true;
+                    app.Get<TextBox>("SaveFileName1TextBox").Text = "bench run";
+                    app.Get<RadioButton>("ScanEndAtInterval1RadioButton").Checked = true;
+                    app.Get<NumericUpDown>("ScanEndInterver1NumericUpDown").Value = 3;
+                    Global.DataLogOnceFileMaxNumber[0] = 2;
+
+                    app.Click("toolStripStartButton_Click");
+                    Assert.True(app.WaitFor(() => !Global.ScanStartFlag[0] && app.Messages.Any(m => m.Contains("Sweep Stop"))));
+                    Assert.DoesNotContain(app.Messages, m => m.StartsWith("ERROR"));
+                    Assert.EndsWith("\\DAQ-Data Logger\\DAQ DataLog-bench run\\", Global.SaveFilePathSave[0]);
+                    string[] files = Directory.GetFiles(Global.SaveFilePathSave[0].Replace('\\', '/')).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+                    Assert.Equal(new[] { "DAQ DataLog-bench run_0.csv", "DAQ DataLog-bench run_1.csv" }, files.Select(Path.GetFileName));
+                    Assert.All(files, f => Assert.Contains("FileName," + Path.GetFileName(f) + ",2", File.ReadAllLines(f)));
+
+                    // A name typed after the scan is the next start's.
+                    app.Get<TextBox>("SaveFileName1TextBox").Text = "bench run 2";
+                    app.Click("toolStripStartButton_Click");
+                    Assert.True(app.WaitFor(() => !Global.ScanStartFlag[0]));
+                    Assert.EndsWith("\\DAQ DataLog-bench run 2\\", Global.SaveFilePathSave[0]);
+                }
+                finally { Stop(app); }
+            }
+        }
+
+        [Fact]
         public void StartAtATimeWaitsForItThenScans()
         {
             using (App app = StartConnected())
