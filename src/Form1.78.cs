@@ -288,10 +288,11 @@ namespace DAQ_Data_Logger
 				LogTotalCount1Label1.Text = LogTotalCountLabel1.Text;
 				LogTotalCHValueLabel1.Text = "0";
 				LogTotalCHValue1Label1.Text = LogTotalCHValueLabel1.Text;
+				Global.DataLogViewTotalNumber[0] = 0;
 				Global.DataLogViewTotalPage[0] = 0;
 				Global.DataLogViewPage[0] = 0;
-				// The page counters go back to 0, and the refresh flag is set so the total page
-				// count is recomputed on the next view.
+				// The record count and page counters go back to 0, and the refresh flag is set so the
+				// total page count is recomputed on the next view.
 				Global.DataLogViewTotalPageRefreshFlag[0] = true;
 				Global.FileExportChannelisChangeFlag[0] = true;
 				// Index 0 puts both page-size selectors back to their first entry.
@@ -331,6 +332,7 @@ namespace DAQ_Data_Logger
 				LogTotalCount1Label2.Text = LogTotalCountLabel2.Text;
 				LogTotalCHValueLabel2.Text = "0";
 				LogTotalCHValue1Label2.Text = LogTotalCHValueLabel2.Text;
+				Global.DataLogViewTotalNumber[1] = 0;
 				Global.DataLogViewTotalPage[1] = 0;
 				Global.DataLogViewPage[1] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[1] = true;
@@ -371,6 +373,7 @@ namespace DAQ_Data_Logger
 				LogTotalCount1Label3.Text = LogTotalCountLabel3.Text;
 				LogTotalCHValueLabel3.Text = "0";
 				LogTotalCHValue1Label3.Text = LogTotalCHValueLabel3.Text;
+				Global.DataLogViewTotalNumber[2] = 0;
 				Global.DataLogViewTotalPage[2] = 0;
 				Global.DataLogViewPage[2] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[2] = true;
@@ -411,6 +414,7 @@ namespace DAQ_Data_Logger
 				LogTotalCount1Label4.Text = LogTotalCountLabel4.Text;
 				LogTotalCHValueLabel4.Text = "0";
 				LogTotalCHValue1Label4.Text = LogTotalCHValueLabel4.Text;
+				Global.DataLogViewTotalNumber[3] = 0;
 				Global.DataLogViewTotalPage[3] = 0;
 				Global.DataLogViewPage[3] = 0;
 				Global.DataLogViewTotalPageRefreshFlag[3] = true;

@@ -140,10 +140,13 @@ namespace DAQ_Data_Logger.Tests
         {
             using (App app = App.Start())
             {
-                Open(app, Log(app, "Big", 1, 10));
+                // 1110 records at 2000 a page: page 1 / 1.
+                app.Get<ToolStripComboBox>("LogViewPageMaxNumberToolStripComboBox1").SelectedIndex = 1;
+                Open(app, Log(app, "Big", 1, 1110));
                 Assert.Equal(1, Global.DataLogViewPage[0]);
 
-                // A folder with no <name>_0 file: the set shown before is cleared.
+                // A folder with no <name>_0 file: the set shown before is cleared, and the page
+                // size going back to 1000 counts no pages of it.
                 string empty = Path.Combine(app.Folder, "Empty");
                 Directory.CreateDirectory(empty);
                 Open(app, empty);
@@ -151,6 +154,7 @@ namespace DAQ_Data_Logger.Tests
                 Assert.NotEqual("Big", app.Get<Label>("OpenFileNameLabel1").Text);
                 Assert.Equal(0, Global.DataLogViewTotalPage[0]);
                 Assert.Equal(0, Global.DataLogViewPage[0]);
+                Assert.Equal("0 / 0", app.Get<ToolStripTextBox>("LogViewPageToolStripTextBox1").Text + " / " + app.Get<ToolStripLabel>("LogTotalPageToolStripLabel1").Text);
 
                 // A file that is not a log: the error box, and no page.
                 string other = Path.Combine(app.Folder, "Notes");
