@@ -240,6 +240,40 @@ namespace DAQ_Data_Logger
             // The flag is cleared again after every table has been redrawn, so a request raised
             // while the redraw was running is dropped too.
             Global.LanguareRefreshOnceFlag = false;
+            RepaintGridHeaders(this);
+        }
+
+        /// <summary>
+        /// Under Mono a grid's headers would show the previous language: its Paint handler sets the
+        /// header texts of Global.Languare while painting, and Mono, unlike .NET, does not paint the
+        /// grid again after that change (nor when a grid shown for the first time is bound again,
+        /// which sets its texts back to the column names). So a shown grid is painted once off
+        /// screen, which runs its Paint handler, and then repainted with the texts that handler
+        /// set: at the end of a language refresh, and whenever a grid is shown
+        /// (WhenShownRepaintGridHeaders hooks that at the start). A hidden grid waits for its
+        /// showing: painted while hidden, its scroll bars would be left unplaced.
+        /// </summary>
+        private void RepaintGridHeaders(Control control)
+        {
+            if ((control is DataGridView grid) && grid.Visible)
+            {
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(System.Math.Max(grid.Width, 1), System.Math.Max(grid.Height, 1)))
+                using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+                    InvokePaint(grid, new PaintEventArgs(graphics, grid.ClientRectangle));
+                grid.Invalidate();
+            }
+            foreach (Control child in control.Controls)
+                RepaintGridHeaders(child);
+        }
+
+        private void WhenShownRepaintGridHeaders(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is DataGridView grid)
+                    grid.VisibleChanged += (sender, e) => RepaintGridHeaders(grid);
+                WhenShownRepaintGridHeaders(control);
+            }
         }
         #endregion
     }

@@ -2055,6 +2055,8 @@ namespace DAQ_Data_Logger
                 {
                     this.DataDisplayMode2RadioButton4.Checked = true;
                 }
+                // The grids' headers in the saved language under Mono (see RepaintGridHeaders).
+                WhenShownRepaintGridHeaders(this);
             }
             catch (Exception exception)
             {
