@@ -527,8 +527,8 @@ namespace DAQ_Data_Logger
                 // this.index to reach the instrument index.
                 int index = tmpStr.Length;
 
-                // TryParse without a culture argument parses with the current culture.
-                if (double.TryParse(tmpStr, out data))
+                // TryParse parses with the en-US culture, matching the conversion done on Ok.
+                if (double.TryParse(tmpStr, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out data))
                 {
                     // Text longer than 13 characters is rewritten in en-US scientific form, e.g.
                     // "0.000123456789" (14 characters) becomes "+1.234568E-04". That result is
