@@ -711,8 +711,8 @@ namespace DAQ_Data_Logger
                 double NM = 0;
                 string _text = this.DelayTimeTextBox.Text;
                 int _length = _text.Length;
-                // The parse uses the current culture, while OkButton_Click converts with en-US.
-                bool rtn1 = double.TryParse(_text, out NM);
+                // The parse uses en-US, the same culture OkButton_Click converts with.
+                bool rtn1 = double.TryParse(_text, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out NM);
                 if (rtn1)
                 {
                     // Valid text longer than 13 characters is rewritten in scientific form with
