@@ -16,6 +16,11 @@ namespace DAQ_Data_Logger
         int AlarmChannel;
         int AlarmChannelIndex;
         int AlarmSlotIndex;
+
+        private int SelectedInstrumentIndex()
+        {
+            return Convert.ToInt32(InstrumentComboBox.SelectedItem, new System.Globalization.CultureInfo("en-US")) - 1;
+        }
            private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             int PictureBoxLeft;
@@ -71,17 +76,17 @@ namespace DAQ_Data_Logger
              // paint, so values appear one timer tick after the channel becomes enabled.
              if (AlarmChannelIndex != -1)
              {
-                 if (Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].ValueStrUnit != null)
+                 if (Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].ValueStrUnit != null)
                  {
-                     MeasureValueLabel.Text = Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].ValueStrUnit;
+                     MeasureValueLabel.Text = Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].ValueStrUnit;
                  }
                  else
                  {
                      MeasureValueLabel.Text = "----------";
                  }
-                 if (Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].AlarmValueStrUnit != null)
+                 if (Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].AlarmValueStrUnit != null)
                  {
-                     AlarmValueLabel.Text = Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].AlarmValueStrUnit;
+                     AlarmValueLabel.Text = Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].AlarmValueStrUnit;
                  }
                  else
                  {
@@ -89,8 +94,8 @@ namespace DAQ_Data_Logger
                  }
                  // Only Alarm states "1" and "2" count as tripped. Any other value, including
                  // null, leaves the circle unfilled.
-                 if (Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].Alarm == "1" ||
-				  Global.ScanChannelListParameter[(InstrumentComboBox.SelectedIndex) , AlarmChannelIndex].Alarm == "2")
+                 if (Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].Alarm == "1" ||
+				  Global.ScanChannelListParameter[(SelectedInstrumentIndex()) , AlarmChannelIndex].Alarm == "2")
                  {
                      TripFlag = true;
                  }
@@ -112,7 +117,7 @@ namespace DAQ_Data_Logger
                  // entries.
                  for (i = 0; i < 140; i++)
                  {
-                     if (Global.ScanChannelEnableListString[(InstrumentComboBox.SelectedIndex) , i] == AlarmChannelString)
+                     if (Global.ScanChannelEnableListString[(SelectedInstrumentIndex()) , i] == AlarmChannelString)
                      {
                          AlarmChannelIndex = i;
                          break;
@@ -131,9 +136,8 @@ namespace DAQ_Data_Logger
             InstrumentComboBox.Items.Clear();
             ChannelComboBox.Items.Clear();
 
-            // Only connected instruments are listed, and SelectedIndex is used as the first index
-            // into the Global arrays. The list position therefore matches the instrument number
-            // only while no lower-numbered instrument is missing.
+            // Only connected instruments are listed, so the first index into the Global arrays is
+            // taken from the selected item's instrument number rather than its list position.
             if (Global.ConnectFlag[0] == true)
             {
                 InstrumentComboBox.Items.Add("1");
@@ -156,9 +160,9 @@ namespace DAQ_Data_Logger
             InstrumentComboBox.SelectedIndex = 0;
             ChannelComboBox.Items.Clear();
 
-            if (Global.ScanSlot1TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot1TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot1TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot1TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     // Channels are numbered slot*100 + 1 onward. For example, a slot 2 with 3
                     // channels gives 201, 202, 203.
@@ -167,27 +171,27 @@ namespace DAQ_Data_Logger
                 }
             }
 
-            if (Global.ScanSlot2TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot2TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot2TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot2TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 201 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
                 }
             }
 
-            if (Global.ScanSlot3TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot3TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot3TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot3TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 301 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
                 }
             }
 
-            if (Global.ScanSlot4TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot4TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot4TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot4TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 401 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
@@ -263,7 +267,7 @@ namespace DAQ_Data_Logger
                 AlarmChannelIndex = -1;
                 for (int i = 0; i < 140; i++)
                 {
-                    if (Global.ScanChannelEnableListString[(InstrumentComboBox.SelectedIndex) , i] == AlarmChannelString)
+                    if (Global.ScanChannelEnableListString[(SelectedInstrumentIndex()) , i] == AlarmChannelString)
                     {
                         AlarmChannelIndex = i;
                         break;
@@ -294,36 +298,36 @@ namespace DAQ_Data_Logger
             // old instrument's channel.
             AlarmChannelIndex = -1;
 
-            if (Global.ScanSlot1TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot1TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot1TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot1TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 101 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
                 }
             }
 
-            if (Global.ScanSlot2TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot2TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot2TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot2TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 201 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
                 }
             }
 
-            if (Global.ScanSlot3TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot3TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot3TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot3TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 301 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
                 }
             }
 
-            if (Global.ScanSlot4TotalChannel[InstrumentComboBox.SelectedIndex] > 0)
+            if (Global.ScanSlot4TotalChannel[SelectedInstrumentIndex()] > 0)
             {
-                for (i = 0; i < Global.ScanSlot4TotalChannel[InstrumentComboBox.SelectedIndex]; i++)
+                for (i = 0; i < Global.ScanSlot4TotalChannel[SelectedInstrumentIndex()]; i++)
                 {
                     ChannelNo = 401 + i;
                     ChannelComboBox.Items.Add(ChannelNo.ToString());
