@@ -104,10 +104,11 @@ namespace DAQ_Data_Logger
             // One row object is reused. Rows.Add(r.ItemArray) adds a new row holding its current
             // values, and r itself is never added to the table.
             DataRow r = ScanChannelChooseTable.NewRow();
-            // A list saved by an earlier OK takes precedence. With a count of 0 the dialog starts
-            // from the full ComputerList instead. Either way, the dialog edits ComputerListSave,
-            // and OK writes it back.
-            if (Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelSelectListCount > 0)
+            // A list saved by an earlier OK takes precedence. With a count of 0, or a count that no
+            // longer matches ComputerListTotalCount, the dialog starts from the full ComputerList
+            // instead. Either way, the dialog edits ComputerListSave, and OK writes it back.
+            if (Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelSelectListCount > 0
+                && Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelSelectListCount == Global.ComputerListTotalCount[index])
             {
                 for (int i = 0; i < Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelSelectListCount; i++)
                 {
