@@ -145,18 +145,23 @@ namespace DAQ_Data_Logger
             
             // When this count is zero nothing is stored, yet the dialog still closes with
             // DialogResult.OK from the designer.
-            if (Global.ScanChannelEnableListStringCount[index] > 0)
+            int channelA, channelB;
+            bool channelBValid = int.TryParse(ChannelBComboBox.Text, System.Globalization.NumberStyles.Integer, new System.Globalization.CultureInfo("en-US"), out channelB);
+            if (Global.ScanChannelEnableListStringCount[index] > 0 &&
+                int.TryParse(ChannelAComboBox.Text, System.Globalization.NumberStyles.Integer, new System.Globalization.CultureInfo("en-US"), out channelA) &&
+                (channelBValid || !ChannelBComboBox.Visible))
             {
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.Init = false;
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelAStr = ChannelAComboBox.Text;
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelBStr = ChannelBComboBox.Text;
 
-                // Both box texts must parse as whole numbers, or Convert.ToInt32 throws
-                // FormatException after Init and the strings are already written.
+                // Channel A, and channel B when it is shown, must parse as whole numbers for
+                // anything to be stored; a hidden channel B is stored only when its text parses.
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelA =
-                     Convert.ToInt32(ChannelAComboBox.Text, new System.Globalization.CultureInfo("en-US"));
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelB =
-                    Convert.ToInt32(ChannelBComboBox.Text, new System.Globalization.CultureInfo("en-US"));
+                     channelA;
+                if (channelBValid)
+                    Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelB =
+                        channelB;
 
             }
         }
