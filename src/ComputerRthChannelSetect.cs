@@ -259,14 +259,28 @@ namespace DAQ_Data_Logger
             // stored and Init keeps its value.
             if (Global.ScanChannelEnableListStringCount[index] > 0)
             {
+                // Nothing is stored unless channel A, and channel B when it is shown, hold a number.
+                int channelA, channelB;
+                bool channelBValid = int.TryParse(ChannelBComboBox.Text, NumberStyles.Integer, new CultureInfo("en-US"), out channelB);
+                if (!int.TryParse(ChannelAComboBox.Text, NumberStyles.Integer, new CultureInfo("en-US"), out channelA) || (!channelBValid && ChannelBComboBox.Visible))
+                {
+                    return;
+                }
+
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.Init = false;
 
                 Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelAStr = ChannelAComboBox.Text;
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelBStr = ChannelBComboBox.Text;
+                if (channelBValid)
+                {
+                    Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelBStr = ChannelBComboBox.Text;
+                }
 
                 // The en-US culture makes the integer parse independent of the UI language.
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelA = Convert.ToInt32(ChannelAComboBox.Text, new CultureInfo("en-US"));
-                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelB = Convert.ToInt32(ChannelBComboBox.Text, new CultureInfo("en-US"));
+                Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelA = channelA;
+                if (channelBValid)
+                {
+                    Global.ScanSlot4ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].ComputerCHPara.ChannelB = channelB;
+                }
             }
         }
     }
