@@ -253,7 +253,7 @@ namespace DAQ_Data_Logger
 
             // Double.Parse throws on text it cannot read. DACOutputTextBox_Leave restores the last
             // accepted text whenever the box loses focus with bad input.
-            temp = Double.Parse(DACOutputTextBox.Text);
+            temp = Double.Parse(DACOutputTextBox.Text, new CultureInfo("en-US"));
 
             switch (Global.ScanMeasureMoreSlotIndex[index])
             {
@@ -489,8 +489,8 @@ namespace DAQ_Data_Logger
 
                 string s;
                 s = DACOutputTextBox.Text;
-                // TryParse uses the current culture, while Load formats with en-US.
-                if (Double.TryParse(s, out value))
+                // TryParse uses en-US, the same culture Load formats with.
+                if (Double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out value))
                 {
                     if (value >= value_Min && value <= value_Max)
                     {
