@@ -565,8 +565,8 @@ namespace DAQ_Data_Logger
                 string Buffer;
                 Buffer = DelayTimeTextBox.Text;
                 int length = Buffer.Length;
-                // TryParse uses the current culture, unlike the en-US parse in OkButton_Click.
-                if (double.TryParse(Buffer, out Cop))
+                // TryParse uses the en-US culture and styles, like the parse in OkButton_Click.
+                if (double.TryParse(Buffer, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out Cop))
                 {
                     // Valid values longer than 13 characters are rewritten with six mantissa
                     // decimals. For example, "0.000123456789012" (17 characters) becomes
