@@ -667,7 +667,7 @@ namespace DAQ_Data_Logger
 
                 // Accepts forms such as "1e-3" or "+.5". Empty text or a lone sign fails and takes
                 // the else branch.
-                Boolean InputIsNumber = Double.TryParse(str, out value);
+                Boolean InputIsNumber = Double.TryParse(str, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, new System.Globalization.CultureInfo("en-US"), out value);
                 if (InputIsNumber == true)
                 {
                     // Only long numeric text is rewritten, in scientific form with six decimals.
