@@ -673,7 +673,7 @@ namespace DAQ_Data_Logger
                 string l_strBuffer = DelayTimeTextBox.Text;
                 int l_intBuffer = l_strBuffer.Length;
 
-                bool l_bolEnable = Double.TryParse(l_strBuffer, out l_dblValue);
+                bool l_bolEnable = Double.TryParse(l_strBuffer, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out l_dblValue);
                 if (l_bolEnable == true)
                 {
                     if (l_intBuffer > 13)
