@@ -305,7 +305,15 @@ namespace DAQ_Data_Logger
             int temp2 = temp1.Length;
             if (temp2 == 8)
             {
-                CmdValue = Convert.ToInt32(temp1, 2);
+                try
+                {
+                    CmdValue = Convert.ToInt32(temp1, 2);
+                }
+                catch (FormatException)
+                {
+                    DialogResult = DialogResult.None;
+                    return;
+                }
             }
 
                 switch (Global.ScanMeasureMoreSlotIndex[index])
