@@ -518,7 +518,7 @@ namespace DAQ_Data_Logger
                 string tmpstr;
                 tmpstr = DelayTimeTextBox.Text;
                 tmplong = tmpstr.Length;
-                if (double.TryParse(tmpstr, out tmp))
+                if (double.TryParse(tmpstr, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out tmp))
                 {
                     if (tmplong > 13)
                     {
