@@ -61,6 +61,7 @@ namespace DAQ_Data_Logger
                         // It must come off before the numeric filters go on, or both would run on
                         // the same keystroke.
                         tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress4);
+                        tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress4);
                         tbSlot1.KeyPress += new KeyPressEventHandler(cbSlot1_KeyPress4);
                         tbSlot1.TextChanged += new EventHandler(cbSlot1_TextChanged4);
                     }
@@ -75,6 +76,7 @@ namespace DAQ_Data_Logger
                         tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress4);
                         tbSlot1.TextChanged -= new EventHandler(cbSlot1_TextChanged4);
                         tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress4);
+                        tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress4);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -86,6 +88,8 @@ namespace DAQ_Data_Logger
                         // still apply to the label text.
                         tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress4);
                         tbSlot1.TextChanged -= new EventHandler(cbSlot1_TextChanged4);
+                        tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress4);
+                        tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress4);
                         tbSlot1.KeyPress += new KeyPressEventHandler(cbSlot1Label_KeyPress4);
                     }
                 }
@@ -100,6 +104,7 @@ namespace DAQ_Data_Logger
                         // the note handler is added.
                         tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress4);
                         tbSlot1.TextChanged -= new EventHandler(cbSlot1_TextChanged4);
+                        tbSlot1.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress4);
                         tbSlot1.KeyPress += new KeyPressEventHandler(cbSlot1Note_KeyPress4);
                     }
                 }
@@ -171,6 +176,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress1);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged1);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress1);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress1);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2_KeyPress1);
                         tbSlot2.TextChanged += new EventHandler(cbSlot2_TextChanged1);
                     }
@@ -184,6 +190,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress1);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged1);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress1);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress1);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -194,6 +201,8 @@ namespace DAQ_Data_Logger
                         // Label: numeric handlers off, label filter on.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress1);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged1);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress1);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress1);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Label_KeyPress1);
                     }
                 }
@@ -205,6 +214,7 @@ namespace DAQ_Data_Logger
                         // Any other column: numeric handlers off, note handler on.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress1);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged1);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress1);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Note_KeyPress1);
                     }
                 }
@@ -270,6 +280,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress2);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged2);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress2);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress2);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2_KeyPress2);
                         tbSlot2.TextChanged += new EventHandler(cbSlot2_TextChanged2);
                     }
@@ -282,6 +293,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress2);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged2);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress2);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress2);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -292,6 +304,8 @@ namespace DAQ_Data_Logger
                         // Label: numeric handlers off before the label filter goes on.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress2);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged2);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress2);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress2);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Label_KeyPress2);
                     }
                 }
@@ -303,6 +317,7 @@ namespace DAQ_Data_Logger
                         // Fallback for every other column: note handler.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress2);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged2);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress2);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Note_KeyPress2);
                     }
                 }
@@ -363,6 +378,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress3);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged3);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress3);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress3);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2_KeyPress3);
                         tbSlot2.TextChanged += new EventHandler(cbSlot2_TextChanged3);
                     }
@@ -377,6 +393,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress3);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged3);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress3);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress3);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -387,6 +404,8 @@ namespace DAQ_Data_Logger
                         // Label branch, in the same order as in the other grids.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress3);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged3);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress3);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress3);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Label_KeyPress3);
                     }
                 }
@@ -398,6 +417,7 @@ namespace DAQ_Data_Logger
                         // Fallback: note handler.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress3);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged3);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress3);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Note_KeyPress3);
                     }
                 }
@@ -458,6 +478,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress4);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged4);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress4);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress4);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2_KeyPress4);
                         tbSlot2.TextChanged += new EventHandler(cbSlot2_TextChanged4);
                     }
@@ -471,6 +492,7 @@ namespace DAQ_Data_Logger
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress4);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged4);
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress4);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress4);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -481,6 +503,8 @@ namespace DAQ_Data_Logger
                         // Label: numeric handlers off, label filter on.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress4);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged4);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress4);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Label_KeyPress4);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Label_KeyPress4);
                     }
                 }
@@ -492,6 +516,7 @@ namespace DAQ_Data_Logger
                         // Fallback: note handler.
                         tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2_KeyPress4);
                         tbSlot2.TextChanged -= new EventHandler(cbSlot2_TextChanged4);
+                        tbSlot2.KeyPress -= new KeyPressEventHandler(cbSlot2Note_KeyPress4);
                         tbSlot2.KeyPress += new KeyPressEventHandler(cbSlot2Note_KeyPress4);
                     }
                 }
@@ -552,6 +577,7 @@ namespace DAQ_Data_Logger
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress1);
                         tbSlot3.TextChanged -= new EventHandler(cbSlot3_TextChanged1);
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress1);
+                        tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress1);
                         tbSlot3.KeyPress += new KeyPressEventHandler(cbSlot3_KeyPress1);
                         tbSlot3.TextChanged += new EventHandler(cbSlot3_TextChanged1);
                     }
@@ -565,6 +591,7 @@ namespace DAQ_Data_Logger
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress1);
                         tbSlot3.TextChanged -= new EventHandler(cbSlot3_TextChanged1);
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress1);
+                        tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress1);
                     }
                 }
                 else if (((DataGridView)sender).Columns[iColumn].Name == "Label")
@@ -575,6 +602,8 @@ namespace DAQ_Data_Logger
                         // Label: numeric handlers off, label filter on.
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress1);
                         tbSlot3.TextChanged -= new EventHandler(cbSlot3_TextChanged1);
+                        tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress1);
+                        tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress1);
                         tbSlot3.KeyPress += new KeyPressEventHandler(cbSlot3Label_KeyPress1);
                     }
                 }
@@ -586,6 +615,7 @@ namespace DAQ_Data_Logger
                         // Fallback: note handler.
                         tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress1);
                         tbSlot3.TextChanged -= new EventHandler(cbSlot3_TextChanged1);
+                        tbSlot3.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress1);
                         tbSlot3.KeyPress += new KeyPressEventHandler(cbSlot3Note_KeyPress1);
                     }
                 }
