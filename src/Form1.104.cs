@@ -29,6 +29,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress2);
+                }
                 // Column names are matched by exact, case-sensitive string comparison, including
                 // the parentheses in "Gain(M)" and "Offset(B)". A column renamed in the designer
                 // stops matching and drops into the final else branch.
@@ -160,6 +167,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress2);
                         cell.TextChanged -= new EventHandler(cbSlot3_TextChanged2);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress2);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot3Label_KeyPress2);
                     }
                 }
@@ -212,6 +220,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress3);
+                }
                 // Exact, case-sensitive match on the column's Name, not its header text.
                 if (((DataGridView)sender).Columns[col].Name == "Function")
                 {
@@ -328,6 +343,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress3);
                         cell.TextChanged -= new EventHandler(cbSlot3_TextChanged3);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress3);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot3Label_KeyPress3);
                     }
                 }
@@ -378,6 +394,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot3Note_KeyPress4);
+                }
                 // A column whose Name differs by case or punctuation falls to the final branch.
                 if (((DataGridView)sender).Columns[col].Name == "Function")
                 {
@@ -494,6 +517,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot3_KeyPress4);
                         cell.TextChanged -= new EventHandler(cbSlot3_TextChanged4);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot3Label_KeyPress4);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot3Label_KeyPress4);
                     }
                 }
@@ -542,6 +566,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress1);
+                }
                 // Exact Name match, so renaming a column moves it to the final branch.
                 if (((DataGridView)sender).Columns[col].Name == "Function")
                 {
@@ -659,6 +690,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress1);
                         cell.TextChanged -= new EventHandler(cbSlot4_TextChanged1);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot4Label_KeyPress1);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot4Label_KeyPress1);
                     }
                 }
@@ -708,6 +740,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress2);
+                }
                 if (((DataGridView)sender).Columns[col].Name == "Function")
                 {
                     ComboBox combo = e.Control as ComboBox;
@@ -823,6 +862,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress2);
                         cell.TextChanged -= new EventHandler(cbSlot4_TextChanged2);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot4Label_KeyPress2);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot4Label_KeyPress2);
                     }
                 }
@@ -870,6 +910,13 @@ namespace DAQ_Data_Logger
 
             try
             {
+                // The note key filter comes off the shared TextBox first, so only the final
+                // branch puts it back, once.
+                TextBox noteCell = e.Control as TextBox;
+                if (noteCell != null)
+                {
+                    noteCell.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress3);
+                }
                 if (((DataGridView)sender).Columns[col].Name == "Function")
                 {
                     ComboBox combo = e.Control as ComboBox;
@@ -985,6 +1032,7 @@ namespace DAQ_Data_Logger
                     {
                         cell.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress3);
                         cell.TextChanged -= new EventHandler(cbSlot4_TextChanged3);
+                        cell.KeyPress -= new KeyPressEventHandler(cbSlot4Label_KeyPress3);
                         cell.KeyPress += new KeyPressEventHandler(cbSlot4Label_KeyPress3);
                     }
                 }
