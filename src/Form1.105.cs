@@ -55,6 +55,7 @@ namespace DAQ_Data_Logger
                         // Label or numeric cell with its own filters still attached.
                         tb.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress4);
                         tb.TextChanged -= new EventHandler(cbSlot4_TextChanged4);
+                        tb.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress4);
 
                         // A label filter left over from a Label cell would reject '+' and 'e'. It
                         // must be gone before the numeric filter is attached.
@@ -77,6 +78,7 @@ namespace DAQ_Data_Logger
                     {
                         tb.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress4);
                         tb.TextChanged -= new EventHandler(cbSlot4_TextChanged4);
+                        tb.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress4);
 
                         tb.KeyPress -= new KeyPressEventHandler(cbSlot4Label_KeyPress4);
                     }
@@ -91,9 +93,11 @@ namespace DAQ_Data_Logger
                     {
                         tb.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress4);
                         tb.TextChanged -= new EventHandler(cbSlot4_TextChanged4);
+                        tb.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress4);
 
                         // The label filter replaces the numeric one. The TextChanged rollback
                         // stays off, so labels are never reverted.
+                        tb.KeyPress -= new KeyPressEventHandler(cbSlot4Label_KeyPress4);
                         tb.KeyPress += new KeyPressEventHandler(cbSlot4Label_KeyPress4);
                     }
                 }
@@ -106,6 +110,7 @@ namespace DAQ_Data_Logger
                     {
                         tb.KeyPress -= new KeyPressEventHandler(cbSlot4_KeyPress4);
                         tb.TextChanged -= new EventHandler(cbSlot4_TextChanged4);
+                        tb.KeyPress -= new KeyPressEventHandler(cbSlot4Note_KeyPress4);
                         tb.KeyPress += new KeyPressEventHandler(cbSlot4Note_KeyPress4);
                     }
                 }
