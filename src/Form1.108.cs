@@ -119,7 +119,7 @@ namespace DAQ_Data_Logger
                             // different form.
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             // The parameter keeps the string rather than the parsed double. Later
@@ -154,7 +154,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[2, SlotNumber].MathBValue = CellStringValue;
@@ -187,7 +187,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[2, SlotNumber].AlarmLowValue = CellStringValue;
@@ -255,7 +255,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[2, SlotNumber].AlarmHighValue = CellStringValue;
@@ -462,7 +462,7 @@ namespace DAQ_Data_Logger
                             // "-1.234568E-05".
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[3, SlotNumber].MathMValue = CellStringValue;
@@ -494,7 +494,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[3, SlotNumber].MathBValue = CellStringValue;
@@ -527,7 +527,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[3, SlotNumber].AlarmLowValue = CellStringValue;
@@ -591,7 +591,7 @@ namespace DAQ_Data_Logger
                             }
                             if (CellStringValueLength > 13)
                             {
-                                CellStringValue = NewValue.ToString("+0.000000E+00", new System.Globalization.CultureInfo("en-US"));
+                                CellStringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new System.Globalization.CultureInfo("en-US"));
                                 cell.Value = CellStringValue;
                             }
                             Global.ScanSlot1ChannelParameter[3, SlotNumber].AlarmHighValue = CellStringValue;
