@@ -84,7 +84,7 @@ namespace DAQ_Data_Logger
                             {
                                 // en-US is forced so the decimal point is always '.', whatever the
                                 // machine's culture.
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             // When the text is 13 characters or fewer, it is stored exactly as
@@ -120,7 +120,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             Global.ScanSlot2ChannelParameter[0, rowindex].MathBValue = InputMath;
@@ -152,7 +152,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             // The low limit is stored first and then read back. The limit
@@ -217,7 +217,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             // The high limit is stored first and then checked against the existing
@@ -387,7 +387,7 @@ namespace DAQ_Data_Logger
                             // rewrite as grid 1.
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             Global.ScanSlot2ChannelParameter[1, rowindex].MathMValue = InputMath;
@@ -418,7 +418,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             Global.ScanSlot2ChannelParameter[1, rowindex].MathBValue = InputMath;
@@ -449,7 +449,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             // The low limit is stored, then clamped to the high limit of set 1 if
@@ -507,7 +507,7 @@ namespace DAQ_Data_Logger
                             }
                             if (StrLen > 13)
                             {
-                                InputMath = dParameter.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                InputMath = dParameter.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = InputMath;
                             }                            
                             // The high limit is stored, then checked against the low limit of set
