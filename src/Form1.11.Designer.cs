@@ -746,7 +746,7 @@ namespace DAQ_Data_Logger
             this.Slot3dataGridView2.RowTemplate.Height = 24;
             this.Slot3dataGridView2.VirtualMode = true;
             this.Slot3dataGridView2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView2_CellContentClick);
-            this.Slot3dataGridView2.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView2_CellContentClick);
+            this.Slot3dataGridView2.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView2_CellContentDoubleClick);
             this.Slot3dataGridView2.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot3dataGridView2_CellEndEdit);
             this.Slot3dataGridView2.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot3dataGridView2_ColumnWidthChanged);
             this.Slot3dataGridView2.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot3dataGridView2_EditingControlShowing);
