@@ -13,7 +13,7 @@ namespace DAQ_Data_Logger
     {
         /// <summary>
         /// Worker loop for the third connection; every per-connection array is indexed with 2. It
-        /// runs on its own thread and reaches the UI only through Invoke, except for the direct
+        /// runs on its own thread and reaches the UI only through Invoke, including the
         /// waveformGraph3 axis writes further down. It returns only after ScanStartFlag[2] turns
         /// false or ScanWaitStopFlag[2] turns true. On the way out it aborts the instrument, closes
         /// the save file and re-enables the tool groups.
@@ -162,19 +162,28 @@ namespace DAQ_Data_Logger
             // start.
             Global.ScanMonitorTime3 = DateTime.Now;
 
-            // These status reads run before the try block. A non-numeric reply makes Int32.Parse
-            // throw out of the method, and a VISA failure does the same. The parsed values are
-            // discarded, so the reads matter only for that side effect.
+            // These status reads run before the try block. A non-numeric reply or a VISA failure
+            // stops the run. The parsed values are discarded, so the reads matter only for that
+            // side effect.
             if (!Global.DemoTest)
             {
-                // Puts the instrument in remote with local lockout for the run; ":syst:rem" at the
-                // end releases it.
-                mbSession[2].Write(":syst:rwl\n");//20140912
-                Thread.Sleep(1);
-                cmdString = mbSession[2].Query(":stat:oper:cond?\n");
-                rcvString = mbSession[2].Query(":stat:oper?\n");
-                Int32.Parse(cmdString);
-                Int32.Parse(rcvString);
+                try
+                {
+                    // Puts the instrument in remote with local lockout for the run; ":syst:rem" at the
+                    // end releases it.
+                    mbSession[2].Write(":syst:rwl\n");//20140912
+                    Thread.Sleep(1);
+                    cmdString = mbSession[2].Query(":stat:oper:cond?\n");
+                    rcvString = mbSession[2].Query(":stat:oper?\n");
+                    Int32.Parse(cmdString);
+                    Int32.Parse(rcvString);
+                }
+                catch (Exception)
+                {
+                    Global.ScanStartFlag[2] = false;
+                    Global.ScanPauseFlag[2] = false;
+                    Global.ScanStopMode[2] = 6;
+                }
             }
             try
             {
@@ -346,20 +355,33 @@ namespace DAQ_Data_Logger
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                Global.ScanStartFlag[2] = false;
+                Global.ScanPauseFlag[2] = false;
+                Global.ScanStopMode[2] = 6;
             }
 
-            // As at the top of the method, these reads are outside any try. A parse or VISA error
-            // here ends the worker without the cleanup at the bottom.
+            // As with the reads at the top of the method, a parse or VISA error here stops the
+            // run, and the cleanup at the bottom still runs.
             if (!Global.DemoTest)
             {
-                cmdString = mbSession[2].Query(":stat:oper:cond?\n");
-                rcvString = mbSession[2].Query(":stat:oper?\n");
-                Int32.Parse(cmdString);
-                Int32.Parse(rcvString);
+                try
+                {
+                    cmdString = mbSession[2].Query(":stat:oper:cond?\n");
+                    rcvString = mbSession[2].Query(":stat:oper?\n");
+                    Int32.Parse(cmdString);
+                    Int32.Parse(rcvString);
+                }
+                catch (Exception)
+                {
+                    Global.ScanStartFlag[2] = false;
+                    Global.ScanPauseFlag[2] = false;
+                    Global.ScanStopMode[2] = 6;
+                }
             }
 
             // The loop ends when the run is stopped (by the user, the end condition, an alarm or
@@ -383,10 +405,13 @@ namespace DAQ_Data_Logger
                                 {
                                     Global.ScanStartTimeReadFlag[2] = false;
                                     Global.ScanStartTime[2] = DateTime.Now;
-                                    // The waveformGraph3 axis is written from the worker thread
-                                    // here, not through Invoke like the other UI updates.
-                                    waveformGraph3.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Time, "hh\\:mm\\:ss");
-                                    waveformGraph3.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[2].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    // The waveformGraph3 axis is written through Invoke, like the
+                                    // other UI updates.
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        waveformGraph3.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Time, "hh\\:mm\\:ss");
+                                        waveformGraph3.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[2].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
                                 }
                                 else if (Global.ScanInterval[2] > Global.DemoSweepInterval[2])//掃瞄間隔大於確認時間
                                 {
@@ -444,8 +469,11 @@ namespace DAQ_Data_Logger
                                     Global.ScanStartTimeString[2] = rcvString1;
                                     Global.ScanStartTime[2] = DateTime.ParseExact(rcvString1, DateTimeFormat4, fmt);
                                     Global.StartDebugStepFlag[2] = 2;
-                                    waveformGraph3.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Time, "hh\\:mm\\:ss");
-                                    waveformGraph3.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[2].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        waveformGraph3.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Time, "hh\\:mm\\:ss");
+                                        waveformGraph3.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[2].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
 
                                 }
                                 Global.StartDebugStepFlag[2] = 3;
@@ -2106,8 +2134,14 @@ namespace DAQ_Data_Logger
             // ":syst:rwl".
             if (Global.ResourceName[2] != null && Global.ResourceNameOk[2])
             {
-                mbSession[2].Write("abor\n");
-                mbSession[2].Write(":syst:rem\n");
+                try
+                {
+                    mbSession[2].Write("abor\n");
+                    mbSession[2].Write(":syst:rem\n");
+                }
+                catch (Exception)
+                {
+                }
             }
             // The save file is closed once. In file-name mode 0 the counter advances so the next
             // run writes to a new numbered file.
