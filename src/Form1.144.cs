@@ -242,7 +242,7 @@ namespace DAQ_Data_Logger
                     {
                         i = 0;
 
-                        while (i < Global.HistogramBinsNumber[0])
+                        while (i < Global.HistogramBinsNumber[0] - 1)
                         {
                             if ((this.HistogramXAxis1.Range.Minimum >= Global.HistogramCenterValue1[i]) &&
                                 (this.HistogramXAxis1.Range.Minimum < Global.HistogramCenterValue1[i + 1]))
@@ -255,8 +255,9 @@ namespace DAQ_Data_Logger
                         }
 
                         i = 0;
+                        maxIndex = Global.HistogramBinsNumber[0] - 1;
 
-                        while (i < Global.HistogramBinsNumber[0])
+                        while (i < Global.HistogramBinsNumber[0] - 1)
                         {
                             if ((this.HistogramXAxis1.Range.Maximum >= Global.HistogramCenterValue1[i]) &&
                                 (this.HistogramXAxis1.Range.Maximum < Global.HistogramCenterValue1[i + 1]))
@@ -271,7 +272,7 @@ namespace DAQ_Data_Logger
                         Global.HistogramBinsWidth[0] = Math.Abs(Global.HistogramCenterValue1[1] - Global.HistogramCenterValue1[0]) / 2.0;
 
                         if ((maxIndex - minIndex) < 2)
-                        { maxIndex = minIndex + 2; }
+                        { maxIndex = Math.Min(minIndex + 2, Global.HistogramBinsNumber[0] - 1); minIndex = Math.Max(maxIndex - 2, 0); }
 
                         Global.HistogramXScaleLowScale[0] = Global.HistogramCenterValue1[minIndex] - Global.HistogramBinsWidth[0];
                         Global.HistogramXScaleHighScale[0] = Global.HistogramCenterValue1[maxIndex] + Global.HistogramBinsWidth[0];
@@ -322,7 +323,7 @@ namespace DAQ_Data_Logger
                     {
                         i = 0;
 
-                        while (i < Global.HistogramBinsNumber[1])
+                        while (i < Global.HistogramBinsNumber[1] - 1)
                         {
                             if ((this.HistogramXAxis2.Range.Minimum >= Global.HistogramCenterValue2[i]) &&
                                 (this.HistogramXAxis2.Range.Minimum < Global.HistogramCenterValue2[i + 1]))
@@ -335,8 +336,9 @@ namespace DAQ_Data_Logger
                         }
 
                         i = 0;
+                        maxIndex = Global.HistogramBinsNumber[1] - 1;
 
-                        while (i < Global.HistogramBinsNumber[1])
+                        while (i < Global.HistogramBinsNumber[1] - 1)
                         {
                             if ((this.HistogramXAxis2.Range.Maximum >= Global.HistogramCenterValue2[i]) &&
                                 (this.HistogramXAxis2.Range.Maximum < Global.HistogramCenterValue2[i + 1]))
@@ -351,7 +353,7 @@ namespace DAQ_Data_Logger
                         Global.HistogramBinsWidth[1] = Math.Abs(Global.HistogramCenterValue2[1] - Global.HistogramCenterValue2[0]) / 2.0;
 
                         if ((maxIndex - minIndex) < 2)
-                        { maxIndex = minIndex + 2; }
+                        { maxIndex = Math.Min(minIndex + 2, Global.HistogramBinsNumber[1] - 1); minIndex = Math.Max(maxIndex - 2, 0); }
 
                         Global.HistogramXScaleLowScale[1] = Global.HistogramCenterValue2[minIndex] - Global.HistogramBinsWidth[1];
                         Global.HistogramXScaleHighScale[1] = Global.HistogramCenterValue2[maxIndex] + Global.HistogramBinsWidth[1];
@@ -402,7 +404,7 @@ namespace DAQ_Data_Logger
                     {
                         i = 0;
 
-                        while (i < Global.HistogramBinsNumber[2])
+                        while (i < Global.HistogramBinsNumber[2] - 1)
                         {
                             if ((this.HistogramXAxis3.Range.Minimum >= Global.HistogramCenterValue3[i]) &&
                                 (this.HistogramXAxis3.Range.Minimum < Global.HistogramCenterValue3[i + 1]))
@@ -415,8 +417,9 @@ namespace DAQ_Data_Logger
                         }
 
                         i = 0;
+                        maxIndex = Global.HistogramBinsNumber[2] - 1;
 
-                        while (i < Global.HistogramBinsNumber[2])
+                        while (i < Global.HistogramBinsNumber[2] - 1)
                         {
                             if ((this.HistogramXAxis3.Range.Maximum >= Global.HistogramCenterValue3[i]) &&
                                 (this.HistogramXAxis3.Range.Maximum < Global.HistogramCenterValue3[i + 1]))
@@ -431,7 +434,7 @@ namespace DAQ_Data_Logger
                         Global.HistogramBinsWidth[2] = Math.Abs(Global.HistogramCenterValue3[1] - Global.HistogramCenterValue3[0]) / 2.0;
 
                         if ((maxIndex - minIndex) < 2)
-                        { maxIndex = minIndex + 2; }
+                        { maxIndex = Math.Min(minIndex + 2, Global.HistogramBinsNumber[2] - 1); minIndex = Math.Max(maxIndex - 2, 0); }
 
                         Global.HistogramXScaleLowScale[2] = Global.HistogramCenterValue3[minIndex] - Global.HistogramBinsWidth[2];
                         Global.HistogramXScaleHighScale[2] = Global.HistogramCenterValue3[maxIndex] + Global.HistogramBinsWidth[2];
@@ -482,7 +485,7 @@ namespace DAQ_Data_Logger
                     {
                         i = 0;
 
-                        while (i < Global.HistogramBinsNumber[3])
+                        while (i < Global.HistogramBinsNumber[3] - 1)
                         {
                             if ((this.HistogramXAxis4.Range.Minimum >= Global.HistogramCenterValue4[i]) &&
                                 (this.HistogramXAxis4.Range.Minimum < Global.HistogramCenterValue4[i + 1]))
@@ -495,8 +498,9 @@ namespace DAQ_Data_Logger
                         }
 
                         i = 0;
+                        maxIndex = Global.HistogramBinsNumber[3] - 1;
 
-                        while (i < Global.HistogramBinsNumber[3])
+                        while (i < Global.HistogramBinsNumber[3] - 1)
                         {
                             if ((this.HistogramXAxis4.Range.Maximum >= Global.HistogramCenterValue4[i]) &&
                                 (this.HistogramXAxis4.Range.Maximum < Global.HistogramCenterValue4[i + 1]))
@@ -511,7 +515,7 @@ namespace DAQ_Data_Logger
                         Global.HistogramBinsWidth[3] = Math.Abs(Global.HistogramCenterValue4[1] - Global.HistogramCenterValue4[0]) / 2.0;
 
                         if ((maxIndex - minIndex) < 2)
-                        { maxIndex = minIndex + 2; }
+                        { maxIndex = Math.Min(minIndex + 2, Global.HistogramBinsNumber[3] - 1); minIndex = Math.Max(maxIndex - 2, 0); }
 
                         Global.HistogramXScaleLowScale[3] = Global.HistogramCenterValue4[minIndex] - Global.HistogramBinsWidth[3];
                         Global.HistogramXScaleHighScale[3] = Global.HistogramCenterValue4[maxIndex] + Global.HistogramBinsWidth[3];
