@@ -455,10 +455,11 @@ namespace DAQ_Data_Logger
                 // to the front after the message box closes.
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                return;
             }
 
-            // Process.Start on a folder path opens it in the shell's file browser. It runs even
-            // after the catch, using whatever path was assigned before the failure.
+            // Process.Start on a folder path opens it in the shell's file browser. It is reached
+            // only when the folder exists or was just created.
             System.Diagnostics.Process.Start(DataLogDirectory);
         }
 
@@ -505,6 +506,7 @@ namespace DAQ_Data_Logger
                 }
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                return;
             }
 
             System.Diagnostics.Process.Start(DataLogDirectory);
@@ -552,6 +554,7 @@ namespace DAQ_Data_Logger
                 }
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                return;
             }
 
             System.Diagnostics.Process.Start(DataLogDirectory);
@@ -600,6 +603,7 @@ namespace DAQ_Data_Logger
                 }
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                return;
             }
 
             System.Diagnostics.Process.Start(DataLogDirectory);
