@@ -64,7 +64,10 @@ namespace DAQ_Data_Logger
                 }
                 else
                 {
-                    folderBrowserDialog1.ShowDialog();
+                    if (folderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                 }
 
                 // Clearing the flag means the next click shows the folder dialog again.
@@ -394,9 +397,16 @@ namespace DAQ_Data_Logger
                                         SecCursorChannel1ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[0, i]);
                                     }
 
-                                    // The saved cursor indices must be within the new item count.
-                                    // An index out of range throws and is reported by the catch
-                                    // below.
+                                    // Saved cursor indices beyond the new item count fall back to
+                                    // the first channel.
+                                    if (Global.GraphPriXCursorChannelIndex[0] >= HistogramChannel1ComboBox.Items.Count)
+                                    {
+                                        Global.GraphPriXCursorChannelIndex[0] = 0;
+                                    }
+                                    if (Global.GraphSecXCursorChannelIndex[0] >= SecCursorChannel1ComboBox.Items.Count)
+                                    {
+                                        Global.GraphSecXCursorChannelIndex[0] = 0;
+                                    }
                                     HistogramChannel1ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[0];
                                     PriCursorChannel1ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[0];
                                     SecCursorChannel1ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[0];
