@@ -75,9 +75,10 @@ namespace DAQ_Data_Logger
                 }
                 else
                 {
-                    // The dialog result is not checked. On cancel, SelectedPath keeps the default
-                    // folder set above, and that folder is searched.
-                    MyFolderBrowserDialog1.ShowDialog();
+                    if (MyFolderBrowserDialog1.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                 }
 
                 // The redirect to the last saved file is used once. The next open shows the dialog
@@ -369,6 +370,7 @@ namespace DAQ_Data_Logger
                                 }
                                 MyCount5++;
                             }
+                            myStreamReader2.Close();
                             Global.DataLogViewOnceFileMaxNumber[1] = MyCount5 - Global.DataLogHeaderLineLength[1];
                         }
 
@@ -405,9 +407,16 @@ namespace DAQ_Data_Logger
                                         this.SecCursorChannel2ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[1, MyCount]);
                                     }
 
-                                    // The stored cursor indexes must be below the number of
-                                    // channels. A larger index throws and is reported through the
-                                    // catch below.
+                                    // Saved cursor indices beyond the new item count fall back to
+                                    // the first channel.
+                                    if (Global.GraphPriXCursorChannelIndex[1] >= this.HistogramChannel2ComboBox.Items.Count)
+                                    {
+                                        Global.GraphPriXCursorChannelIndex[1] = 0;
+                                    }
+                                    if (Global.GraphSecXCursorChannelIndex[1] >= this.SecCursorChannel2ComboBox.Items.Count)
+                                    {
+                                        Global.GraphSecXCursorChannelIndex[1] = 0;
+                                    }
                                     this.HistogramChannel2ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[1];
                                     this.PriCursorChannel2ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[1];
                                     this.SecCursorChannel2ComboBox.SelectedIndex = Global.GraphSecXCursorChannelIndex[1];
