@@ -225,11 +225,11 @@ namespace DAQ_Data_Logger
                 saveFileDialog1.InitialDirectory = tmp;
                 saveFileDialog1.Filter = "JPG files (*.jpg)|*.jpg";
                 saveFileDialog1.Title = "Save Waveform File";
-                saveFileDialog1.ShowDialog();
-                // The dialog result is not read. The bitmap is saved only when saveFileDialog1
+                bool saved = saveFileDialog1.ShowDialog() == DialogResult.OK;
+                // The bitmap is saved only when the dialog returns OK and saveFileDialog1
                 // holds a non-empty FileName, and that dialog is shared by all four screenshot
                 // buttons.
-                if (saveFileDialog1.FileName != "")
+                if (saved && saveFileDialog1.FileName != "")
                 {
                     String Path = saveFileDialog1.FileName;
                     bmp.Save(Path);
@@ -301,8 +301,8 @@ namespace DAQ_Data_Logger
                 saveFileDialog1.InitialDirectory = tmp;
                 saveFileDialog1.Filter = "JPG files (*.jpg)|*.jpg";
                 saveFileDialog1.Title = "Save Waveform File";
-                saveFileDialog1.ShowDialog();
-                if (saveFileDialog1.FileName != "")
+                bool saved = saveFileDialog1.ShowDialog() == DialogResult.OK;
+                if (saved && saveFileDialog1.FileName != "")
                 {
                     String Path = saveFileDialog1.FileName;
                     bmp.Save(Path);
@@ -368,8 +368,8 @@ namespace DAQ_Data_Logger
                 saveFileDialog1.InitialDirectory = tmp;
                 saveFileDialog1.Filter = "JPG files (*.jpg)|*.jpg";
                 saveFileDialog1.Title = "Save Waveform File";
-                saveFileDialog1.ShowDialog();
-                if (saveFileDialog1.FileName != "")
+                bool saved = saveFileDialog1.ShowDialog() == DialogResult.OK;
+                if (saved && saveFileDialog1.FileName != "")
                 {
                     String Path = saveFileDialog1.FileName;
                     bmp.Save(Path);
@@ -435,8 +435,8 @@ namespace DAQ_Data_Logger
                 saveFileDialog1.InitialDirectory = tmp;
                 saveFileDialog1.Filter = "JPG files (*.jpg)|*.jpg";
                 saveFileDialog1.Title = "Save Waveform File";
-                saveFileDialog1.ShowDialog();
-                if (saveFileDialog1.FileName != "")
+                bool saved = saveFileDialog1.ShowDialog() == DialogResult.OK;
+                if (saved && saveFileDialog1.FileName != "")
                 {
                     String Path = saveFileDialog1.FileName;
                     bmp.Save(Path);
