@@ -173,8 +173,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView1.RowHeadersWidth = 4;
                         Slot4dataGridView1.RowHeadersVisible = false;
 
-                        // This enables the slot 1 grid, not the slot 4 grid.
-                        Slot1dataGridView1.Enabled = true;
+                        Slot4dataGridView1.Enabled = true;
                     }
 
                     // Existing rows are cleared first, so a repeated call leaves exactly 20 rows
