@@ -167,7 +167,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView2.AllowUserToResizeRows = false;                       
                         Slot4dataGridView2.RowHeadersWidth = 4;
                         Slot4dataGridView2.RowHeadersVisible = false;
-                        Slot1dataGridView1.Enabled = true;
+                        Slot4dataGridView2.Enabled = true;
                     }
                     // The table is emptied before rows are added, so each enable yields exactly 20
                     // rows and never appends to an older set.
