@@ -172,7 +172,7 @@ namespace DAQ_Data_Logger
                         Slot4dataGridView3.RowHeadersWidth = 4;
                         Slot4dataGridView3.RowHeadersVisible = false;
 
-                        Slot1dataGridView1.Enabled = true;
+                        Slot4dataGridView3.Enabled = true;
                     }
                     // Rows are cleared on every call, so repeated calls never add duplicate
                     // channels.
