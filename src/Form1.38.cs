@@ -226,8 +226,8 @@ namespace DAQ_Data_Logger
 
                         }//dataGridView4
 
-                        //讀取Slot1dataGridView1表格
-                        Slot1dataGridView1.Enabled = true;
+                        //讀取Slot4dataGridView4表格
+                        Slot4dataGridView4.Enabled = true;
                     }//if slot4 first
 
                     //將DataTable清空
