@@ -412,8 +412,9 @@ namespace DAQ_Data_Logger
                                     if (Global.ScanSlot3ChannelParameter[0, i].CH_On)//Other Disable Lock
                                     {
                                         // CH_On is cleared after ScanSlot3EnableTotalChannel was
-                                        // counted in the first loop, so that count still includes
-                                        // a partner that was ticked.
+                                        // counted in the first loop, so a partner that was ticked
+                                        // is taken off that count here.
+                                        if (Global.ScanSlot3ChannelParameter[0, i + TDCVChannel].CH_On) Global.ScanSlot3EnableTotalChannel[0]--;
                                         Global.ScanSlot3ChannelParameter[0, i + TDCVChannel].CH_On = false;
                                         //
                                         //(Lock) = (OHM2W)(OHM4W)(TEMPTC)(TEMPRTD2W)(TEMPRTD4W)
