@@ -414,6 +414,8 @@ namespace DAQ_Data_Logger
                                         // type drops to the two- or three-wire form so its
                                         // settings stay consistent. Only Resist also rewrites the
                                         // visible grid text.
+                                        if (Global.ScanSlot3ChannelParameter[3, i + firstCH].CH_On == true)
+                                            Global.ScanSlot3EnableTotalChannel[3]--;
                                         Global.ScanSlot3ChannelParameter[3, i + firstCH].CH_On = false;
                                         DataGridViewComboBoxCell FunctionCell = (DataGridViewComboBoxCell)Slot3dataGridView4.Rows[i + firstCH].Cells[3];
 
