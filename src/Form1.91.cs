@@ -419,8 +419,8 @@ namespace DAQ_Data_Logger
 
                     Global.ScanStartButtonFlag[0] = false;
                     Global.MultiStartSendFlag[0] = false;        // Clear the MultiStartSendFlag
-                    // Re-enabled on every path that gets here. An exception skips this line and
-                    // leaves the timer stopped.
+                    // Re-enabled on every path that gets here. An exception skips this line, and
+                    // the catch below re-enables the timer instead.
                     timer4.Enabled = true;
                 }
                 //Scan Stop
@@ -515,6 +515,10 @@ namespace DAQ_Data_Logger
             }
             catch (Exception err)
             {
+                Global.ScanStartButtonFlag[0] = false;
+                Global.ScanStopButtonFlag[0] = false;
+                Global.MultiStartSendFlag[0] = false;
+                Global.MultiStopSendFlag[0] = false;
                 switch (Global.Languare)
                 {
                     case 1:
@@ -530,6 +534,7 @@ namespace DAQ_Data_Logger
                 //FormTopMost
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
+                timer4.Enabled = true;
             } // Try-Catch
         } // Procedure timer4_Tick(sender.e)
     }
