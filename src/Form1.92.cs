@@ -12,8 +12,8 @@ namespace DAQ_Data_Logger {
                 if ((Global.MultiStartSendFlag[1]) && !Global.ScanStartFlag[1]) {
                     // The timer is switched off while the handler works so a later tick cannot
                     // re-enter during the blocking waits and dialogs below. Every path through the
-                    // start block turns it back on at the end, but if an exception is raised the
-                    // outer catch does not.
+                    // start block turns it back on at the end, and if an exception is raised the
+                    // outer catch turns it back on.
                     timer5.Enabled = false;
                     if (Global.ConnectFlag[1]) {
                         Global.ScanStartButtonFlag[1] = true;
@@ -400,6 +400,11 @@ namespace DAQ_Data_Logger {
                 }
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { false });
+                Global.ScanStartButtonFlag[1] = false;
+                Global.MultiStartSendFlag[1] = false;
+                Global.ScanStopButtonFlag[1] = false;
+                Global.MultiStopSendFlag[1] = false;
+                timer5.Enabled = true;
             }
         }
     }
