@@ -389,8 +389,8 @@ namespace DAQ_Data_Logger
 
                             // The timestamp is copied from instrument 1, so all files from one
                             // start share the same time. If instrument 1 was not set up in this
-                            // click, the copied value is whatever it held before.
-                            Global.SaveTimeFileName[1] = Global.SaveTimeFileName[0];
+                            // click, a fresh time is taken instead.
+                            Global.SaveTimeFileName[1] = (Global.ConnectFlag[0] && Global.ScanInitOkFlag[0]) ? Global.SaveTimeFileName[0] : DateTime.Now.ToString("yyyyMMdd HH-mm-ss", new CultureInfo("en-US"));
                             Global.SaveFileSubCount[1] = 0;
                             Global.SaveFilePath[1] = SaveFilePathName2();
                             Global.SaveFileName[1] = SaveFileNameExtension2(true, true, Global.SaveFileSubCount[1]);
@@ -570,7 +570,7 @@ namespace DAQ_Data_Logger
                             };
 
                             // The timestamp is shared from instrument 1, as for instrument 2.
-                            Global.SaveTimeFileName[2] = Global.SaveTimeFileName[0];
+                            Global.SaveTimeFileName[2] = (Global.ConnectFlag[0] && Global.ScanInitOkFlag[0]) ? Global.SaveTimeFileName[0] : DateTime.Now.ToString("yyyyMMdd HH-mm-ss", new CultureInfo("en-US"));
                             Global.SaveFileSubCount[2] = 0;
                             Global.SaveFilePath[2] = SaveFilePathName3();
                             Global.SaveFileName[2] = SaveFileNameExtension3(true, true, Global.SaveFileSubCount[2]);
@@ -744,8 +744,8 @@ namespace DAQ_Data_Logger
                                 this.Invoke(new FormTopMostHandler(FormTopMost), new object[] { false });
                             };
 
-                            // The timestamp is shared from instrument 1.
-                            Global.SaveTimeFileName[3] = Global.SaveTimeFileName[0];
+                            // The timestamp is shared from instrument 1, as for instrument 2.
+                            Global.SaveTimeFileName[3] = (Global.ConnectFlag[0] && Global.ScanInitOkFlag[0]) ? Global.SaveTimeFileName[0] : DateTime.Now.ToString("yyyyMMdd HH-mm-ss", new CultureInfo("en-US"));
                             Global.SaveFileSubCount[3] = 0;
                             Global.SaveFilePath[3] = SaveFilePathName4();
                             Global.SaveFileName[3] = SaveFileNameExtension4(true, true, Global.SaveFileSubCount[3]);
