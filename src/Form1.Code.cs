@@ -466,20 +466,20 @@ namespace DAQ_Data_Logger
                     else
                     {
                         // DIODE accepts only speed 0 to 2, mapped to 1, 0.6 and 0.15 cycles, and
-                        // its command carries no channel list and no trailing newline, unlike
-                        // every other branch; flag stays 0, so the shared suffix step below never
-                        // completes it.
+                        // its command is completed here with the channel list and trailing
+                        // newline; flag stays 0, so the shared suffix step below does not
+                        // apply to it.
                         thiscmd = ":diod:nplc ";
                         switch (speed)
                         {
                             case 0:
-                                thiscmd += "1";
+                                thiscmd += "1,(@" + chstr + ")\n";
                                 break;
                             case 1:
-                                thiscmd += "0.6";
+                                thiscmd += "0.6,(@" + chstr + ")\n";
                                 break;
                             case 2:
-                                thiscmd += "0.15";
+                                thiscmd += "0.15,(@" + chstr + ")\n";
                                 break;
                             default:
                                 thiscmd = null;
