@@ -54,7 +54,10 @@ namespace DAQ_Data_Logger
                     fbDialog.SelectedPath = fbDialog.SelectedPath.Substring(0, (int)(LocalActivedIndex));
                 }
                 else
-                    fbDialog.ShowDialog();
+                {
+                    if (fbDialog.ShowDialog() != DialogResult.OK)
+                        return;
+                }
 
                 // The saved-path request is consumed here, so the next click shows the dialog
                 // again.
@@ -338,9 +341,7 @@ namespace DAQ_Data_Logger
                                 SecCursorChannel3ComboBox.Items.Clear();
 
                                 // This check is always true inside the outer test, so the "NONE"
-                                // branch is never taken. The stored cursor indexes must be below
-                                // the channel count, or setting SelectedIndex throws and the catch
-                                // shows the message.
+                                // branch is never taken.
                                 if (Global.DataLogViewChannelEnableListStringCount[2] > 0)
                                 {
                                     for (i = 0; i < Global.DataLogViewChannelEnableListStringCount[2]; i++)
@@ -349,6 +350,16 @@ namespace DAQ_Data_Logger
                                         PriCursorChannel3ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[2, i]);
                                         SecCursorChannel3ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[2, i]);
 
+                                    }
+                                    // Saved cursor indices beyond the new item count fall back to
+                                    // the first channel.
+                                    if (Global.GraphPriXCursorChannelIndex[2] >= HistogramChannel3ComboBox.Items.Count)
+                                    {
+                                        Global.GraphPriXCursorChannelIndex[2] = 0;
+                                    }
+                                    if (Global.GraphSecXCursorChannelIndex[2] >= SecCursorChannel3ComboBox.Items.Count)
+                                    {
+                                        Global.GraphSecXCursorChannelIndex[2] = 0;
                                     }
                                     HistogramChannel3ComboBox.SelectedIndex = (int)Global.GraphPriXCursorChannelIndex[2];
                                     PriCursorChannel3ComboBox.SelectedIndex = (int)Global.GraphPriXCursorChannelIndex[2];
