@@ -154,15 +154,24 @@ namespace DAQ_Data_Logger
 
             if (Global.DemoTest == false)
             {
-                // Unit to Remote
-                mbSession[0].Write(":syst:rwl\n");
-                Thread.Sleep(1);
-                rspstr = mbSession[0].Query(":stat:oper:cond?\n");
-                rspstr1 = mbSession[0].Query(":stat:oper?\n");
-                // Resould of condition register
-                data_temp1 = System.Convert.ToInt32(rspstr);
-                // Resould of event register
-                data_temp2 = System.Convert.ToInt32(rspstr1);
+                try
+                {
+                    // Unit to Remote
+                    mbSession[0].Write(":syst:rwl\n");
+                    Thread.Sleep(1);
+                    rspstr = mbSession[0].Query(":stat:oper:cond?\n");
+                    rspstr1 = mbSession[0].Query(":stat:oper?\n");
+                    // Resould of condition register
+                    data_temp1 = System.Convert.ToInt32(rspstr);
+                    // Resould of event register
+                    data_temp2 = System.Convert.ToInt32(rspstr1);
+                }
+                catch (Exception)
+                {
+                    Global.ScanStartFlag[0] = false;
+                    Global.ScanPauseFlag[0] = false;
+                    Global.ScanStopMode[0] = 6;
+                }
             }
 
             try
@@ -335,22 +344,35 @@ namespace DAQ_Data_Logger
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 FormTopMostHandler topMostfalseHandler = new FormTopMostHandler(FormTopMost);
                 this.Invoke(topMostfalseHandler, new object[] { true });
                 FormTopMostHandler topMosttrueHandler = new FormTopMostHandler(FormTopMost);
                 this.Invoke(topMosttrueHandler, new object[] { false });
+                Global.ScanStartFlag[0] = false;
+                Global.ScanPauseFlag[0] = false;
+                Global.ScanStopMode[0] = 6;
             }
 
             if (Global.DemoTest == false)
             {
-                rspstr = mbSession[0].Query(":stat:oper:cond?\n");
-                rspstr1 = mbSession[0].Query(":stat:oper?\n");
-                // Resould of condition register
-                data_temp1 = System.Convert.ToInt32(rspstr);
-                // Resould of event register
-                data_temp2 = System.Convert.ToInt32(rspstr1);
+                try
+                {
+                    rspstr = mbSession[0].Query(":stat:oper:cond?\n");
+                    rspstr1 = mbSession[0].Query(":stat:oper?\n");
+                    // Resould of condition register
+                    data_temp1 = System.Convert.ToInt32(rspstr);
+                    // Resould of event register
+                    data_temp2 = System.Convert.ToInt32(rspstr1);
+                }
+                catch (Exception exception)
+                {
+                    Global.ScanStartFlag[0] = false;
+                    Global.ScanPauseFlag[0] = false;
+                    Global.ScanStopMode[0] = 6;
+                }
             }
 
             // Each pass either reads data (not paused) or polls the monitor channel and start
@@ -369,8 +391,11 @@ namespace DAQ_Data_Logger
                                 {
                                     Global.ScanStartTimeReadFlag[0] = false;
                                     Global.ScanStartTime[0] = System.DateTime.Now;
-                                    this.waveformGraph1.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.DateTime, "hh\\:mm\\:ss");
-                                    this.waveformGraph1.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[0].ToString(DateTimeFormat2, new System.Globalization.CultureInfo("en-US"));
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.waveformGraph1.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.DateTime, "hh\\:mm\\:ss");
+                                        this.waveformGraph1.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[0].ToString(DateTimeFormat2, new System.Globalization.CultureInfo("en-US"));
+                                    });
                                 }
                                 else
                                 {
@@ -428,8 +453,11 @@ namespace DAQ_Data_Logger
                                     // it does not, FormatException ends the job with stop mode 6.
                                     Global.ScanStartTime[0] = DateTime.ParseExact(rspstr, DateTimeFormat4, DataFormat);
                                     Global.StartDebugStepFlag[0] = 2;
-                                    this.waveformGraph1.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.DateTime, "hh\\:mm\\:ss");
-                                    this.waveformGraph1.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[0].ToString(DateTimeFormat2, new System.Globalization.CultureInfo("en-US"));
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.waveformGraph1.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.DateTime, "hh\\:mm\\:ss");
+                                        this.waveformGraph1.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[0].ToString(DateTimeFormat2, new System.Globalization.CultureInfo("en-US"));
+                                    });
                                 }
 
                                 Global.StartDebugStepFlag[0] = 3;
@@ -2187,8 +2215,14 @@ namespace DAQ_Data_Logger
             {
                 // Aborts any running scan on the instrument and leaves the front-panel lock before
                 // the job ends.
-                mbSession[0].Write("abor\n");
-                mbSession[0].Write(":syst:rem\n");
+                try
+                {
+                    mbSession[0].Write("abor\n");
+                    mbSession[0].Write(":syst:rem\n");
+                }
+                catch (Exception)
+                {
+                }
             }
 
             if (Global.OpenFileOkFlag[0] == true)
