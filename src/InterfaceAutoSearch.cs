@@ -244,10 +244,14 @@ namespace DAQ_Data_Logger
 
         private void AutoSearchdataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || AutoSearchdataGridView.Columns[e.ColumnIndex].Name != "Set")
+            {
+                return;
+            }
             ColumnIndex = e.ColumnIndex;
             RowIndex = e.RowIndex;
-            // Only one row may be ticked. Every other row's Set is cleared on any content click,
-            // even when the click was not in the Set column.
+            // Only one row may be ticked. Every other row's Set is cleared on a content click in
+            // the Set column.
             for (int i = 0; i < AutoSearchdataGridView.RowCount; i++)
             {
                 if (i != RowIndex)
