@@ -875,7 +875,7 @@ namespace DAQ_Data_Logger
 				int length = s1.Length;
 				// A failed parse, including empty text, resets the box to the stored delay text
 				// before the warning is shown.
-				bool IsDouble = double.TryParse(s1, out d1);
+				bool IsDouble = double.TryParse(s1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, new System.Globalization.CultureInfo("en-US"), out d1);
 				if(IsDouble)
 				{
 					// Text longer than 13 characters is rewritten in the 13-character
