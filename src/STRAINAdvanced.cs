@@ -722,7 +722,7 @@ namespace DAQ_Data_Logger
 
                     // The Poisson ratio and gauge ohms are taken from the PoisRatioValue and
                     // GageOhmsValue fields, not from PoisRatioTextBox. Those fields are set in
-                    // STRAINAdvanced_Load and DefaultButton_Click.
+                    // STRAINAdvanced_Load, DefaultButton_Click and PoisRatioTextBox_Leave.
                     if (Global.ScanSlot1ChannelParameter[index, Global.ScanMeasureMoreRowIndex[index]].StrainPoissonRatio != PoisRatioValue 
                         && Global.ScanMonitorEnableFlag[index] && !Global.ScanMonitorChannelOffOnceFlag[index])
                     {
@@ -2218,6 +2218,14 @@ namespace DAQ_Data_Logger
                 }
                 if ((dd >= limit_min) && (dd <= limit_max))
                 {
+                    if (SenseComboBox.SelectedIndex == 0)
+                    {
+                        PoisRatioValue = dd;
+                    }
+                    else
+                    {
+                        GageOhmsValue = dd;
+                    }
 
                 }
                 else
@@ -2492,7 +2500,7 @@ namespace DAQ_Data_Logger
             {
                 string DelayTimeTextBoxStr = DelayTimeTextBox.Text;
                 int Str1Len = DelayTimeTextBoxStr.Length;
-                Boolean DelayTimeTextBoxBoo = double.TryParse(DelayTimeTextBoxStr, out dd);
+                Boolean DelayTimeTextBoxBoo = double.TryParse(DelayTimeTextBoxStr, NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US"), out dd);
                 if (DelayTimeTextBoxBoo)
                 {
                     // 13 is the length of the scientific form itself. For example,
