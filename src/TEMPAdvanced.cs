@@ -1259,9 +1259,8 @@ namespace DAQ_Data_Logger
                 s = DelayTimeTextBox.Text;
                 int len = s.Length;
 
-                // TryParse here takes the thread's current culture; OkButton_Click later parses
-                // the same text with en-US.
-                if (double.TryParse(s, out value))
+                // TryParse here takes en-US, as OkButton_Click does when it parses the same text.
+                if (double.TryParse(s, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, new System.Globalization.CultureInfo("en-US"), out value))
                 {
                     // Example: "0.00012345678901" has 16 characters and becomes "+1.234568E-04".
                     // "0.0002" (6 characters) is left as typed.
@@ -1325,12 +1324,13 @@ namespace DAQ_Data_Logger
         }
 
         /// <summary>
-        /// Opens the custom curve setup that matches the probe list position: 1 or 2 for RTD, 3 or
-        /// 4 for thermistor. Position 0 opens nothing.
+        /// Opens the custom curve setup that matches the probe's TempType: 1 or 2 for RTD, 3 or
+        /// 4 for thermistor. TempType 0 opens nothing.
         /// </summary>
         private void UserTypeSetupButton_Click(object sender, EventArgs e)
         {
-            if (ProbecomboBox.SelectedIndex == 1 || ProbecomboBox.SelectedIndex == 2)//RTD 2W , RTD 4W
+            int type_index = ProbeTempType();
+            if (type_index == 1 || type_index == 2)//RTD 2W , RTD 4W
             {
                 RTDUserType FormRtdUserType = new RTDUserType();
                 FormRtdUserType.ShowDialog(this);
@@ -1338,7 +1338,7 @@ namespace DAQ_Data_Logger
                 // here.
                 FormRtdUserType.Dispose();
             }
-            else if (ProbecomboBox.SelectedIndex == 3 || ProbecomboBox.SelectedIndex == 4)//Therm 2W , Therm 4W
+            else if (type_index == 3 || type_index == 4)//Therm 2W , Therm 4W
             {
                 ThermUserType FormThermUserType= new ThermUserType();
                 FormThermUserType.ShowDialog(this);
@@ -1347,13 +1347,13 @@ namespace DAQ_Data_Logger
         }
 
         /// <summary>
-        /// Updates the Simulated and Setup controls for the chosen type, keyed on the probe list
-        /// position. Setup appears only for USER: position 5 in the RTD list, 3 in the thermistor
+        /// Updates the Simulated and Setup controls for the chosen type, keyed on the probe's
+        /// TempType. Setup appears only for USER: position 5 in the RTD list, 3 in the thermistor
         /// list.
         /// </summary>
         private void TypecomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (ProbecomboBox.SelectedIndex)
+            switch (ProbeTempType())
             {
                 case 0:
                     SimulatedLabel.Visible = true; 
@@ -1393,6 +1393,21 @@ namespace DAQ_Data_Logger
                     UserTypeSetupButton.Visible = false;
                     break;
             }
+        }
+
+        // Turns the probe list position into a TempType value, using the card model 5 mapping.
+        private int ProbeTempType()
+        {
+            int model = 0;
+            switch (Global.ScanMeasureMoreSlotIndex[index])
+            {
+                case 1: model = Global.ScanSlot1CardModel[index]; break;
+                case 2: model = Global.ScanSlot2CardModel[index]; break;
+                case 3: model = Global.ScanSlot3CardModel[index]; break;
+            }
+            if (model == 5)
+                return ProbecomboBox.SelectedIndex == 0 ? 1 : 3;
+            return ProbecomboBox.SelectedIndex;
         }
     }
 }
