@@ -63,8 +63,8 @@ namespace DAQ_Data_Logger
 
             // Instrument
             InstrumentComboBox.Items.Clear();
-            // Only connected instruments are listed, but the list position is later read back
-            // directly as the instrument slot. Entry n therefore stands for slot n.
+            // Only connected instruments are listed, so the instrument slot is taken from the
+            // entry text rather than from its list position.
             if (Global.ConnectFlag[0] == true)
             {
                 InstrumentComboBox.Items.Add("Instrument1");
@@ -251,10 +251,10 @@ namespace DAQ_Data_Logger
                     Global.TrendChartInfoWindowSelectColIndex[3] = 0;
                     break;
             }
-            // index must be below the number of listed instruments, otherwise this throws
-            // ArgumentOutOfRangeException. When the selection actually changes,
-            // SelectedIndexChanged runs and builds the table a second time for the same slot.
-            InstrumentComboBox.SelectedIndex = index;
+            // Selects the list entry of the slot, or nothing if that slot is not listed. When the
+            // selection actually changes, SelectedIndexChanged runs and builds the table a second
+            // time for the same slot.
+            InstrumentComboBox.SelectedIndex = InstrumentComboBox.Items.IndexOf("Instrument" + (index + 1));
         }
 
         /// <summary>
@@ -574,8 +574,8 @@ namespace DAQ_Data_Logger
 
         private void InstrumentComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The list position is used directly as the instrument slot.
-            index = InstrumentComboBox.SelectedIndex;
+            // The instrument slot is read from the number in the selected entry text.
+            index = InstrumentComboBox.SelectedIndex < 0 ? InstrumentComboBox.SelectedIndex : int.Parse(InstrumentComboBox.SelectedItem.ToString().Substring("Instrument".Length)) - 1;
             // Rebuilds the grid the same way Load does and resets the remembered cell to row 0,
             // column 0.
             this.TrendChartChannelTable.Rows.Clear();
