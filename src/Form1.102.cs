@@ -417,6 +417,7 @@ namespace DAQ_Data_Logger
                         // numeric rules could run together on one keystroke.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress1);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged1);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress1);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress1);
                         // Only Gain(M), Offset(B), Low and High get the numeric key filter and
                         // text check.
@@ -434,6 +435,7 @@ namespace DAQ_Data_Logger
                         // and nothing is attached.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress1);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged1);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress1);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress1);
 
                     }
@@ -448,6 +450,8 @@ namespace DAQ_Data_Logger
                         // number rules.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress1);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged1);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress1);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress1);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Label_KeyPress1);
 
                     }
@@ -462,6 +466,7 @@ namespace DAQ_Data_Logger
                     {
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress1);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged1);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress1);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Note_KeyPress1);
                     }
                 }
@@ -517,6 +522,7 @@ namespace DAQ_Data_Logger
                         // TextBox before adding the numeric pair.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress2);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged2);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress2);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress2);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1_KeyPress2);
                         textb.TextChanged += new EventHandler(cbSlot1_TextChanged2);
@@ -531,6 +537,7 @@ namespace DAQ_Data_Logger
                         // Unit stays free text, with all filters removed.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress2);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged2);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress2);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress2);
 
                     }
@@ -544,6 +551,8 @@ namespace DAQ_Data_Logger
                         // Label gets the label key filter only.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress2);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged2);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress2);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress2);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Label_KeyPress2);
 
                     }
@@ -557,6 +566,7 @@ namespace DAQ_Data_Logger
                     {
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress2);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged2);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress2);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Note_KeyPress2);
                     }
                 }
@@ -609,6 +619,7 @@ namespace DAQ_Data_Logger
                         // pair.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress3);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged3);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress3);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress3);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1_KeyPress3);
                         textb.TextChanged += new EventHandler(cbSlot1_TextChanged3);
@@ -623,6 +634,7 @@ namespace DAQ_Data_Logger
                         // Unit stays free text, with all filters removed.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress3);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged3);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress3);
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress3);
 
                     }
@@ -636,6 +648,8 @@ namespace DAQ_Data_Logger
                         // Label gets the label key filter only.
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress3);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged3);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress3);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Label_KeyPress3);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Label_KeyPress3);
 
                     }
@@ -649,6 +663,7 @@ namespace DAQ_Data_Logger
                     {
                         textb.KeyPress -= new KeyPressEventHandler(cbSlot1_KeyPress3);
                         textb.TextChanged -= new EventHandler(cbSlot1_TextChanged3);
+                        textb.KeyPress -= new KeyPressEventHandler(cbSlot1Note_KeyPress3);
                         textb.KeyPress += new KeyPressEventHandler(cbSlot1Note_KeyPress3);
                     }
                 }
