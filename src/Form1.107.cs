@@ -108,7 +108,7 @@ namespace DAQ_Data_Logger
                             {
                                 // The en-US culture keeps the decimal separator a dot, whatever
                                 // the system locale is.
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -140,7 +140,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -171,7 +171,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -236,7 +236,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -400,7 +400,7 @@ namespace DAQ_Data_Logger
                             // form. Shorter inputs are kept as typed.
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -429,7 +429,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -458,7 +458,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 
@@ -515,7 +515,7 @@ namespace DAQ_Data_Logger
 
                             if (iC1E > 13)
                             {
-                                strC1E = dbC2E.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                strC1E = dbC2E.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = strC1E;
                             }
 

@@ -118,7 +118,7 @@ namespace DAQ_Data_Logger
                             {
                                 // en-US is fixed so the stored text always uses '.' as the decimal
                                 // point, whatever the locale used to parse it.
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             // The text is stored even when the value did not change, so the stored
@@ -161,7 +161,7 @@ namespace DAQ_Data_Logger
 
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[0, cellY].MathBValue = str;
@@ -201,7 +201,7 @@ namespace DAQ_Data_Logger
                             }
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[0, cellY].AlarmLowValue = str;
@@ -285,7 +285,7 @@ namespace DAQ_Data_Logger
                             }
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[0, cellY].AlarmHighValue = str;
@@ -497,11 +497,11 @@ namespace DAQ_Data_Logger
                                 }
                             }
 
-                            // The 13-character limit is the width of "+0.000000E+00", the same
+                            // The 13-character limit is the width of "+0.000000E+00;-0.000000E+00", the same
                             // rule as in the first grid.
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[1, cellY].MathMValue = str;
@@ -540,7 +540,7 @@ namespace DAQ_Data_Logger
 
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[1, cellY].MathBValue = str;
@@ -579,7 +579,7 @@ namespace DAQ_Data_Logger
                             }
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[1, cellY].AlarmLowValue = str;
@@ -653,7 +653,7 @@ namespace DAQ_Data_Logger
                             }
                             if (len > 13)   //need reformat
                             {
-                                str = MBValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                str = MBValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 cell.Value = str;
                             }
                             Global.ScanSlot3ChannelParameter[1, cellY].AlarmHighValue = str;

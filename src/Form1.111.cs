@@ -86,7 +86,7 @@ namespace DAQ_Data_Logger
                             // "+1.234568E+00". Shorter inputs are stored exactly as typed.
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             // The stored value is a string, either the user's text or the
@@ -118,7 +118,7 @@ namespace DAQ_Data_Logger
                             // characters are rewritten with six decimals in en-US notation.
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             Global.ScanSlot3ChannelParameter[2, rowIndex].MathBValue = stringGome;
@@ -146,7 +146,7 @@ namespace DAQ_Data_Logger
                             }
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             // The new low value must be stored before the limit check, because
@@ -199,7 +199,7 @@ namespace DAQ_Data_Logger
                             }
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             // The new high value is stored before the limit check, for the same
@@ -346,7 +346,7 @@ namespace DAQ_Data_Logger
                             // en-US, and the cell is updated to match.
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             Global.ScanSlot3ChannelParameter[3, rowIndex].MathMValue = stringGome;
@@ -372,7 +372,7 @@ namespace DAQ_Data_Logger
                             }
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             Global.ScanSlot3ChannelParameter[3, rowIndex].MathBValue = stringGome;
@@ -398,7 +398,7 @@ namespace DAQ_Data_Logger
                             }
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             // The low value is stored first, because the limit check below reads
@@ -446,7 +446,7 @@ namespace DAQ_Data_Logger
                             }
                             if (digits > 13)
                             {
-                                stringGome = resultGM.ToString("+0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
+                                stringGome = resultGM.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));//格式化解析度為小數點後六位共10位
                                 cells.Value = stringGome;
                             }
                             // The high value is stored first, for the same reason as in the Low

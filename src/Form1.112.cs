@@ -111,7 +111,7 @@ namespace DAQ_Data_Logger
                             // input is stored exactly as typed, with no normalising.
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -154,7 +154,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -198,7 +198,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -287,7 +287,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -487,10 +487,10 @@ namespace DAQ_Data_Logger
                             }
 
                             // Input longer than 13 characters is stored and shown in the form
-                            // "+0.000000E+00", formatted with en-US.
+                            // "+0.000000E+00;-0.000000E+00", formatted with en-US.
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -532,7 +532,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -573,7 +573,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 
@@ -655,7 +655,7 @@ namespace DAQ_Data_Logger
 
                             if (StringLength > 13)
                             {
-                                StringValue = NewValue.ToString("+0.000000E+00", new CultureInfo("en-US"));
+                                StringValue = NewValue.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));
                                 oCell.Value = StringValue;
                             }
 

@@ -87,7 +87,7 @@ namespace DAQ_Data_Logger
                             // For example, "-12345.678901234" becomes "-1.234568E+04".
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[2, row].MathMValue = sdata;
@@ -120,7 +120,7 @@ namespace DAQ_Data_Logger
                             }                          
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[2, row].MathBValue = sdata;
@@ -153,7 +153,7 @@ namespace DAQ_Data_Logger
                             }
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[2, row].AlarmLowValue = sdata;
@@ -218,7 +218,7 @@ namespace DAQ_Data_Logger
                             }                           
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[2, row].AlarmHighValue = sdata;
@@ -416,7 +416,7 @@ namespace DAQ_Data_Logger
                             // typed.
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             // The stored value is the string (possibly reformatted), not the
@@ -451,7 +451,7 @@ namespace DAQ_Data_Logger
                             }
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[3, row].MathBValue = sdata;
@@ -486,7 +486,7 @@ namespace DAQ_Data_Logger
                             }
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[3, row].AlarmLowValue = sdata;
@@ -554,7 +554,7 @@ namespace DAQ_Data_Logger
                             }
                             if (ilen > 13) //數據長度判斷,不帶指數的情況
                             {
-                                sdata = ddata.ToString("+0.000000E+00", new CultureInfo("en-US"));  //指數型式
+                                sdata = ddata.ToString("+0.000000E+00;-0.000000E+00", new CultureInfo("en-US"));  //指數型式
                                 cell.Value = sdata;
                             }
                             Global.ScanSlot4ChannelParameter[3, row].AlarmHighValue = sdata;

@@ -103,13 +103,13 @@ namespace DAQ_Data_Logger
                                 }
                             }
 
-                            // Text longer than 13 characters is rewritten as "+0.000000E+00",
+                            // Text longer than 13 characters is rewritten as "+0.000000E+00;-0.000000E+00",
                             // which is 13 characters long (for example "1.23456789012345" becomes
                             // "+1.234568E+00"), so the stored strings stay at 13 characters or
                             // fewer.
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00", 
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00", 
                                                               new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -152,7 +152,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                               new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -195,7 +195,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                               new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -279,7 +279,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                               new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -479,7 +479,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                               new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -519,7 +519,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                              new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -559,7 +559,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                              new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
@@ -632,7 +632,7 @@ namespace DAQ_Data_Logger
 
                             if (cell_val_len > 13)
                             {
-                                cell_val = newvalue.ToString("+0.000000E+00",
+                                cell_val = newvalue.ToString("+0.000000E+00;-0.000000E+00",
                                                              new CultureInfo("en-US"));
                                 cel.Value = cell_val;
                             }
