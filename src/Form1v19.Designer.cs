@@ -142,7 +142,7 @@ namespace DAQ_Data_Logger
             this.Slot2dataGridView3.RowTemplate.Height = 24;
             this.Slot2dataGridView3.VirtualMode = true;
             this.Slot2dataGridView3.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot2dataGridView3_CellContentClick);
-            this.Slot2dataGridView3.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot2dataGridView3_CellContentClick);
+            this.Slot2dataGridView3.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot2dataGridView3_CellContentDoubleClick);
             this.Slot2dataGridView3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Slot2dataGridView3_CellEndEdit);
             this.Slot2dataGridView3.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.Slot2dataGridView3_ColumnWidthChanged);
             this.Slot2dataGridView3.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Slot2dataGridView3_EditingControlShowing);
