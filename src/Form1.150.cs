@@ -76,7 +76,10 @@ namespace DAQ_Data_Logger
                 }
                 else
                 {
-                    fDlgSave.ShowDialog();
+                    if (fDlgSave.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                 }
                 Global.SaveFilePathSaveUserFlag[3] = false;
                 if ((fDlgSave.SelectedPath != null))
@@ -350,7 +353,7 @@ namespace DAQ_Data_Logger
                             {
                                 // The three channel pickers are refilled from the same list so
                                 // their positions match; stored cursor indexes are applied
-                                // afterwards and throw if they exceed the new item count.
+                                // afterwards.
                                 this.HistogramChannel4ComboBox.Items.Clear();
                                 this.PriCursorChannel4ComboBox.Items.Clear();
                                 this.SecCursorChannel4ComboBox.Items.Clear();
@@ -361,6 +364,16 @@ namespace DAQ_Data_Logger
                                         this.HistogramChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
                                         this.PriCursorChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
                                         this.SecCursorChannel4ComboBox.Items.Add(Global.DataLogViewChannelEnableListString[3, i]);
+                                    }
+                                    // Saved cursor indices beyond the new item count fall back to
+                                    // the first channel.
+                                    if (Global.GraphPriXCursorChannelIndex[3] >= this.HistogramChannel4ComboBox.Items.Count)
+                                    {
+                                        Global.GraphPriXCursorChannelIndex[3] = 0;
+                                    }
+                                    if (Global.GraphSecXCursorChannelIndex[3] >= this.SecCursorChannel4ComboBox.Items.Count)
+                                    {
+                                        Global.GraphSecXCursorChannelIndex[3] = 0;
                                     }
                                     this.HistogramChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
                                     this.PriCursorChannel4ComboBox.SelectedIndex = Global.GraphPriXCursorChannelIndex[3];
