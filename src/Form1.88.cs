@@ -1197,7 +1197,10 @@ namespace DAQ_Data_Logger
                 folderDialog.SelectedPath = Global.DataLogViewLoadFilePath[index];
             }
             folderDialog.ShowNewFolderButton = true;
-            folderDialog.ShowDialog();
+            if (folderDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             // An empty folder also clears the stored export path, so no stale folder is reused
             // later.
             if (folderDialog.SelectedPath == string.Empty)
