@@ -424,6 +424,7 @@ namespace DAQ_Data_Logger
                                         // The partner is switched off in the parameters, and its
                                         // row is disabled below, so it cannot be scanned on its
                                         // own.
+                                        if (Global.ScanSlot1ChannelParameter[1, i + max_ch].CH_On) Global.ScanSlot1EnableTotalChannel[1]--;
                                         Global.ScanSlot1ChannelParameter[1, i + max_ch].CH_On = false;
                                         DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)Slot1dataGridView2.Rows[i + max_ch].Cells[3];//Function
                                         if (Global.ScanSlot1ChannelParameter[1, i].Function == Global.FourW)

@@ -535,8 +535,9 @@ namespace DAQ_Data_Logger
                                     if (Global.ScanSlot1ChannelParameter[2, j].CH_On == true)
                                     {
                                         // This happens after the main loop has already counted the
-                                        // partner. If the partner was ticked,
-                                        // ScanSlot1EnableTotalChannel[2] still includes it.
+                                        // partner, so a ticked partner is taken off
+                                        // ScanSlot1EnableTotalChannel[2] here.
+                                        if (Global.ScanSlot1ChannelParameter[2, j + current_card_channel_num].CH_On) Global.ScanSlot1EnableTotalChannel[2]--;
                                         Global.ScanSlot1ChannelParameter[2, j + current_card_channel_num].CH_On = false;
 
                                         DataGridViewComboBoxCell tempfunction = (DataGridViewComboBoxCell)Slot1dataGridView3.Rows[j + current_card_channel_num].Cells[3];

@@ -481,6 +481,7 @@ namespace DAQ_Data_Logger
                                             // 0 pairs with index 4. Only the first "total" rows
                                             // are visited, so the partner row must exist in both
                                             // the parameter array and the grid.
+                                            if (Global.ScanSlot1ChannelParameter[3, index + total].CH_On) Global.ScanSlot1EnableTotalChannel[3]--;
                                             Global.ScanSlot1ChannelParameter[3, index + total].CH_On = false;
                                             DataGridViewComboBoxCell combo = (DataGridViewComboBoxCell)Slot1dataGridView4.Rows[index + total].Cells[3];
                                             // The partner is given the two-wire counterpart of the

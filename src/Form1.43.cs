@@ -498,6 +498,7 @@ namespace DAQ_Data_Logger
                                     // partner free.
                                     if (Global.ScanSlot2ChannelParameter[0, i].CH_On)
                                     {
+                                        if (Global.ScanSlot2ChannelParameter[0, i + TotalCH_temp].CH_On) Global.ScanSlot2EnableTotalChannel[0]--;
                                         Global.ScanSlot2ChannelParameter[0, i + TotalCH_temp].CH_On = false;
 
                                         // The row is shifted by TotalCH_temp, the same offset as

@@ -481,6 +481,7 @@ namespace DAQ_Data_Logger
                                     // The partner channel is forced off and given the two-wire
                                     // counterpart of the setting. Its row is then disabled, so the
                                     // user cannot configure a channel the pair already occupies.
+                                    if (Global.ScanSlot2ChannelParameter[1, i + tempL].CH_On) Global.ScanSlot2EnableTotalChannel[1]--;
                                     Global.ScanSlot2ChannelParameter[1, i + tempL].CH_On = false;
                                     DataGridViewComboBoxCell VCHFUNCdataGridViewCellStyle1 = (DataGridViewComboBoxCell)Slot2dataGridView2.Rows[i + tempL].Cells[3];
                                     if (Global.ScanSlot2ChannelParameter[1, i].Function == (int)FunctionType.FRESI)

@@ -416,6 +416,7 @@ namespace DAQ_Data_Logger
                                             // The partner is forced off and given a matching
                                             // companion setting: function 5, TempType 1 or 3, or
                                             // StrainSenseConfig 0. Its grid row is then disabled.
+                                            if (Global.ScanSlot2ChannelParameter[2, ch + channel].CH_On) Global.ScanSlot2EnableTotalChannel[2]--;
                                             Global.ScanSlot2ChannelParameter[2, ch + channel].CH_On = false;
                                             DataGridViewComboBoxCell Function = (DataGridViewComboBoxCell)Slot2dataGridView3.Rows[ch + channel].Cells[3];
                                             if (Global.ScanSlot2ChannelParameter[2, ch].Function == 6)

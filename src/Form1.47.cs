@@ -388,8 +388,9 @@ namespace DAQ_Data_Logger
                                     if (Global.ScanSlot3ChannelParameter[1, j].CH_On)
                                     {
                                         // The partner is switched off in the parameters after it
-                                        // was counted in ScanSlot3EnableTotalChannel above. The
-                                        // count is not reduced here.
+                                        // was counted in ScanSlot3EnableTotalChannel above, so a
+                                        // ticked partner is taken off that count here.
+                                        if (Global.ScanSlot3ChannelParameter[1, j + mReadResetMode].CH_On) Global.ScanSlot3EnableTotalChannel[1]--;
                                         Global.ScanSlot3ChannelParameter[1, j + mReadResetMode].CH_On = false;
 
                                         DataGridViewComboBoxCell mcbf = (DataGridViewComboBoxCell)Slot3dataGridView2.Rows[j + mReadResetMode].Cells[3];

@@ -375,8 +375,9 @@ namespace DAQ_Data_Logger
                                         // setting: function 5 (its grid cell shows fun[5]),
                                         // TempType 1 for 2, TempType 3 for 4, or StrainSenseConfig
                                         // 0. Its grid row is then disabled so it cannot be edited
-                                        // on its own. The enabled count from the first loop is
-                                        // left as it was.
+                                        // on its own. A ticked partner is taken off the enabled
+                                        // count from the first loop.
+                                        if (Global.ScanSlot3ChannelParameter[2, Count + ChMax].CH_On) Global.ScanSlot3EnableTotalChannel[2]--;
                                         Global.ScanSlot3ChannelParameter[2, Count + ChMax].CH_On = false;
                                         DataGridViewComboBoxCell cell21 = (DataGridViewComboBoxCell)Slot3dataGridView3.Rows[Count + ChMax].Cells[3];
                                         if (Global.ScanSlot3ChannelParameter[2, Count].Function == 6)

@@ -521,6 +521,7 @@ namespace DAQ_Data_Logger
                                 {
                                     if (Global.ScanSlot1ChannelParameter[0, i].CH_On)
                                     {
+                                        if (Global.ScanSlot1ChannelParameter[0, i + onCard].CH_On) Global.ScanSlot1EnableTotalChannel[0]--;
                                         Global.ScanSlot1ChannelParameter[0, i + onCard].CH_On = false; // Checked = false
 
                                         DataGridViewComboBoxCell cellF16 = (DataGridViewComboBoxCell)Slot1dataGridView1.Rows[i + onCard].Cells[3];

@@ -520,8 +520,9 @@ namespace DAQ_Data_Logger
                                     {
                                         // The partner is turned off in the shared settings. Its
                                         // row was already counted in ScanSlot2EnableTotalChannel
-                                        // during the earlier loop, and that count is not changed
-                                        // here.
+                                        // during the earlier loop, so a ticked partner is taken
+                                        // off that count here.
+                                        if (Global.ScanSlot2ChannelParameter[3, i + TWOCHMaxChannel].CH_On) Global.ScanSlot2EnableTotalChannel[3]--;
                                         Global.ScanSlot2ChannelParameter[3, i + TWOCHMaxChannel].CH_On = false;
 
                                         DataGridViewComboBoxCell FunctionCb4 = (DataGridViewComboBoxCell)Slot2dataGridView4.Rows[i + TWOCHMaxChannel].Cells[3];
