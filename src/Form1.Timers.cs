@@ -315,6 +315,11 @@ namespace DAQ_Data_Logger {
                 }
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { false });
+                Global.ScanStartButtonFlag[2] = false;
+                Global.MultiStartSendFlag[2] = false;
+                Global.ScanStopButtonFlag[2] = false;
+                Global.MultiStopSendFlag[2] = false;
+                timer6.Enabled = true;
             }
         }
 
@@ -632,6 +637,11 @@ namespace DAQ_Data_Logger {
                 }
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { true });
                 this.Invoke(new FormTopMostHandler (FormTopMost), new object[] { false });
+                Global.ScanStartButtonFlag[3] = false;
+                Global.MultiStartSendFlag[3] = false;
+                Global.ScanStopButtonFlag[3] = false;
+                Global.MultiStopSendFlag[3] = false;
+                timer7.Enabled = true;
             }
         }
     }
