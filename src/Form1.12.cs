@@ -172,15 +172,24 @@ namespace DAQ_Data_Logger
 
                 if (Global.DemoTest == false)
                 {
-                    //讀取狀態清除 
-                    mbSession[1].Write(":syst:rwl\n");
-                    Thread.Sleep(1);
-                    // Reading the operation event register clears it, so stale events do not
-                    // affect this run.
-                    strTemp = mbSession[1].Query(":stat:oper:cond?\n");
-                    MeasureResult = mbSession[1].Query(":stat:oper?\n");
-                    TempInt = int.Parse(strTemp);
-                    TempInt = int.Parse(MeasureResult);
+                    try
+                    {
+                        //讀取狀態清除
+                        mbSession[1].Write(":syst:rwl\n");
+                        Thread.Sleep(1);
+                        // Reading the operation event register clears it, so stale events do not
+                        // affect this run.
+                        strTemp = mbSession[1].Query(":stat:oper:cond?\n");
+                        MeasureResult = mbSession[1].Query(":stat:oper?\n");
+                        TempInt = int.Parse(strTemp);
+                        TempInt = int.Parse(MeasureResult);
+                    }
+                    catch (Exception)
+                    {
+                        Global.ScanStartFlag[1] = false;
+                        Global.ScanPauseFlag[1] = false;
+                        Global.ScanStopMode[1] = 6;
+                    }
                 }
             #endregion
 
@@ -354,20 +363,32 @@ namespace DAQ_Data_Logger
             }
             catch (Exception ex)
             {
-                // Setup errors are swallowed apart from bringing the form to the front. The loop
-                // still starts with whatever was configured.
+                // A setup error is reported, and the run stops before the loop.
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 FormTopMostHandler FormTopMost1 = new FormTopMostHandler(FormTopMost);
                 this.Invoke(FormTopMost1, new object[] { true });
                 FormTopMostHandler FormTopMost2 = new FormTopMostHandler(FormTopMost);
                 this.Invoke(FormTopMost2, new object[] { false });
+                Global.ScanStartFlag[1] = false;
+                Global.ScanPauseFlag[1] = false;
+                Global.ScanStopMode[1] = 6;
             }
 
             if (Global.DemoTest == false)
             {
-                strTemp = mbSession[1].Query(":stat:oper:cond?\n");
-                MeasureResult = mbSession[1].Query(":stat:oper?\n");
-                TempInt = int.Parse(strTemp);
-                TempInt = int.Parse(MeasureResult);
+                try
+                {
+                    strTemp = mbSession[1].Query(":stat:oper:cond?\n");
+                    MeasureResult = mbSession[1].Query(":stat:oper?\n");
+                    TempInt = int.Parse(strTemp);
+                    TempInt = int.Parse(MeasureResult);
+                }
+                catch (Exception)
+                {
+                    Global.ScanStartFlag[1] = false;
+                    Global.ScanPauseFlag[1] = false;
+                    Global.ScanStopMode[1] = 6;
+                }
             }
 
             #region 掃描迴圈
@@ -387,8 +408,11 @@ namespace DAQ_Data_Logger
                                 {
                                     Global.ScanStartTimeReadFlag[1] = false;
                                     Global.ScanStartTime[1] = System.DateTime.Now;
-                                    this.waveformGraph2.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.TimeSpan, "hh\\:mm\\:ss");
-                                    this.waveformGraph2.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[1].ToString(DateTimeFormat2, new CultureInfo("en-US"));                                                                         
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.waveformGraph2.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.TimeSpan, "hh\\:mm\\:ss");
+                                        this.waveformGraph2.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[1].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
                                 }                                   
                                 else
                                 {
@@ -440,8 +464,11 @@ namespace DAQ_Data_Logger
                                     Global.ScanStartTimeString[1] = strTemp;
                                     Global.ScanStartTime[1] = DateTime.ParseExact(strTemp, DateTimeFormat4, ExceptCulture);
                                     Global.StartDebugStepFlag[1] = 2;
-                                    this.waveformGraph2.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.TimeSpan, "hh\\:mm\\:ss");
-                                    this.waveformGraph2.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[1].ToString(DateTimeFormat2, new CultureInfo("en-US"));                                        
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.waveformGraph2.XAxes[0].MajorDivisions.LabelFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.TimeSpan, "hh\\:mm\\:ss");
+                                        this.waveformGraph2.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[1].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
                                 }
                                 #endregion
 
@@ -2282,8 +2309,14 @@ namespace DAQ_Data_Logger
             // them.
             if (((Global.ResourceName[1] != null) && (Global.ResourceNameOk[1] == true)))
             {
-                mbSession[1].Write("abor\n");
-                mbSession[1].Write(":syst:rem\n");
+                try
+                {
+                    mbSession[1].Write("abor\n");
+                    mbSession[1].Write(":syst:rem\n");
+                }
+                catch (Exception)
+                {
+                }
             }
 
             // The file is closed only if it was opened. Name mode 0 advances the file counter so

@@ -190,14 +190,23 @@ namespace DAQ_Data_Logger
 
             if (Global.DemoTest == false)
             {
-                mbSession[ResourceNumber].Write(":syst:rwl\n");// 設定 8651系統為 remote with lock-out (Local鎖死)
-                Thread.Sleep(1);
+                try
+                {
+                    mbSession[ResourceNumber].Write(":syst:rwl\n");// 設定 8651系統為 remote with lock-out (Local鎖死)
+                    Thread.Sleep(1);
 
-                sTemp = mbSession[ResourceNumber].Query(":stat:oper:cond?\n");
-                sTemp1 = mbSession[ResourceNumber].Query(":stat:oper?\n");
+                    sTemp = mbSession[ResourceNumber].Query(":stat:oper:cond?\n");
+                    sTemp1 = mbSession[ResourceNumber].Query(":stat:oper?\n");
 
-                int bits1 = Int32.Parse(sTemp);
-                int bits2 = Int32.Parse(sTemp1);
+                    int bits1 = Int32.Parse(sTemp);
+                    int bits2 = Int32.Parse(sTemp1);
+                }
+                catch (System.Exception)
+                {
+                    Global.ScanStartFlag[ResourceNumber] = false;
+                    Global.ScanPauseFlag[ResourceNumber] = false;
+                    Global.ScanStopMode[ResourceNumber] = 6;
+                }
             }
 
             //開始之初始化工作
@@ -385,20 +394,33 @@ namespace DAQ_Data_Logger
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 FormTopMostHandler mFormTopMost = new FormTopMostHandler(FormTopMost);
                 this.Invoke(mFormTopMost, new object[] { true });
                 this.Invoke(mFormTopMost, new object[] { false });
+                Global.ScanStartFlag[ResourceNumber] = false;
+                Global.ScanPauseFlag[ResourceNumber] = false;
+                Global.ScanStopMode[ResourceNumber] = 6;
             }
 
             if (Global.DemoTest == false)
             {
-                sTemp = mbSession[ResourceNumber].Query(":stat:oper:cond?\n");
-                sTemp1 = mbSession[ResourceNumber].Query(":stat:oper?\n");
+                try
+                {
+                    sTemp = mbSession[ResourceNumber].Query(":stat:oper:cond?\n");
+                    sTemp1 = mbSession[ResourceNumber].Query(":stat:oper?\n");
 
-                int bits1 = Int32.Parse(sTemp);
-                int bits2 = Int32.Parse(sTemp1);
+                    int bits1 = Int32.Parse(sTemp);
+                    int bits2 = Int32.Parse(sTemp1);
+                }
+                catch (System.Exception)
+                {
+                    Global.ScanStartFlag[ResourceNumber] = false;
+                    Global.ScanPauseFlag[ResourceNumber] = false;
+                    Global.ScanStopMode[ResourceNumber] = 6;
+                }
             }
 
             // The loop runs until a stop sets ScanStartFlag to false or a stop request sets
@@ -422,8 +444,11 @@ namespace DAQ_Data_Logger
                                 {
                                     Global.ScanStartTimeReadFlag[ResourceNumber] = false;
                                     Global.ScanStartTime[ResourceNumber] = DateTime.Now;
-                                    waveformGraph4.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.DateTime, "hh\\:mm\\:ss");
-                                    waveformGraph4.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[ResourceNumber].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        waveformGraph4.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.DateTime, "hh\\:mm\\:ss");
+                                        waveformGraph4.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[ResourceNumber].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
                                 }
                                 else
                                 {
@@ -494,8 +519,11 @@ namespace DAQ_Data_Logger
 
                                     Global.StartDebugStepFlag[ResourceNumber] = 2;
 
-                                    waveformGraph4.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.DateTime, "hh\\:mm\\:ss");
-                                    waveformGraph4.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[ResourceNumber].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        waveformGraph4.XAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.DateTime, "hh\\:mm\\:ss");
+                                        waveformGraph4.XAxes[0].Caption = "Start Time : " + Global.ScanStartTime[ResourceNumber].ToString(DateTimeFormat2, new CultureInfo("en-US"));
+                                    });
                                 }
 
                                 Global.StartDebugStepFlag[ResourceNumber] = 3;
@@ -2624,8 +2652,14 @@ namespace DAQ_Data_Logger
             {
                 // Stops triggering and returns the instrument to local control, but only when a
                 // resource was connected.
-                mbSession[ResourceNumber].Write("abor\n");  //停止觸發
-                mbSession[ResourceNumber].Write(":syst:rem\n");  //恢復 8651 system local
+                try
+                {
+                    mbSession[ResourceNumber].Write("abor\n");  //停止觸發
+                    mbSession[ResourceNumber].Write(":syst:rem\n");  //恢復 8651 system local
+                }
+                catch (System.Exception)
+                {
+                }
             }
 
             //====================================================================
