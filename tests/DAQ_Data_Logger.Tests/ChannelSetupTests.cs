@@ -197,6 +197,11 @@ namespace DAQ_Data_Logger.Tests
                 Open(grid, 4, 9).Text = "-1.5";
                 grid.EndEdit();
                 Assert.Equal("-1.5", Global.ScanSlot1ChannelParameter[0, 4].MathBValue);
+
+                // A negative value longer than 13 characters is kept in scientific form, with one sign.
+                Open(grid, 4, 9).Text = "-0.00012345678901";
+                grid.EndEdit();
+                Assert.Equal("-1.234568E-04", Global.ScanSlot1ChannelParameter[0, 4].MathBValue);
             }
         }
 

@@ -72,8 +72,12 @@ namespace DAQ_Data_Logger.Tests
         {
             using (App app = App.Start())
             {
+                // The cursors were left on channel 4 of an earlier scan; this log has two channels.
+                Global.GraphPriXCursorChannelIndex[0] = 3;
+                Global.GraphSecXCursorChannelIndex[0] = 3;
                 Open(app, Log(app, "Big", 3, 700));
 
+                Assert.Equal(0, app.Get<ComboBox>("PriCursorChannel1ComboBox").SelectedIndex);
                 Assert.Equal(2100, Global.DataLogViewTotalNumber[0]);
                 Assert.Equal(3, Global.DataLogViewTotalPage[0]);
                 Assert.Equal(1, Global.DataLogViewPage[0]);
