@@ -170,7 +170,7 @@ namespace DAQ_Data_Logger
 
     /// <summary>
     /// Calculated channel types (ComputerCHPara.Type) that read channel A only: 1/A, A*A, SQRT(A)
-    /// and 5TH Order(A), the types written with a NULL channel B (Form1.4.cs).
+    /// and 5TH Order(A), the types written with a NULL channel B (Form1.WriteHeaderString2.cs).
     /// </summary>
     public static class MeasurementType
     {
