@@ -205,7 +205,7 @@ namespace DAQ_Data_Logger
                 {
                     Global.ScanStartFlag[ResourceNumber] = false;
                     Global.ScanPauseFlag[ResourceNumber] = false;
-                    Global.ScanStopMode[ResourceNumber] = 6;
+                    Global.ScanStopMode[ResourceNumber] = (int)ScanStopModeProperty.ScanStopMode_Error;
                 }
             }
 
@@ -402,7 +402,7 @@ namespace DAQ_Data_Logger
                 this.Invoke(mFormTopMost, new object[] { false });
                 Global.ScanStartFlag[ResourceNumber] = false;
                 Global.ScanPauseFlag[ResourceNumber] = false;
-                Global.ScanStopMode[ResourceNumber] = 6;
+                Global.ScanStopMode[ResourceNumber] = (int)ScanStopModeProperty.ScanStopMode_Error;
             }
 
             if (Global.DemoTest == false)
@@ -419,7 +419,7 @@ namespace DAQ_Data_Logger
                 {
                     Global.ScanStartFlag[ResourceNumber] = false;
                     Global.ScanPauseFlag[ResourceNumber] = false;
-                    Global.ScanStopMode[ResourceNumber] = 6;
+                    Global.ScanStopMode[ResourceNumber] = (int)ScanStopModeProperty.ScanStopMode_Error;
                 }
             }
 
