@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DAQ_Data_Logger.Tests
 {
-    /// <summary>Issue 10: channel alarms, the alarm display, start/stop on alarm, the trend chart info window, multi control.</summary>
+    /// <summary>Channel alarms, the alarm display, start/stop on alarm, the trend chart info window, multi control.</summary>
     public class AlarmTests
     {
         const string Card = "card 1 DM301,C1,1.00";

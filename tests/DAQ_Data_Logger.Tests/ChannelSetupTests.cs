@@ -8,7 +8,7 @@ using Xunit;
 namespace DAQ_Data_Logger.Tests
 {
     /// <summary>
-    /// Job 3, channel setup in the slot grids (issue 5: card model rules; issue 7: the advanced
+    /// Channel setup in the slot grids (card model rules; the advanced
     /// cell's dialogs), through the grid's own handlers after System > Connect.
     /// </summary>
     public class ChannelSetupTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DAQ_Data_Logger.Tests
 {
-    /// <summary>Trend chart, histogram and log view of instrument 1 (issue 9).</summary>
+    /// <summary>Trend chart, histogram and log view of instrument 1.</summary>
     public class GraphTests
     {
         // Readings of the stand-in instrument: sweep k takes reading k of each list, wrapping round.

@@ -11,7 +11,7 @@ using Xunit;
 namespace DAQ_Data_Logger.Tests
 {
     /// <summary>
-    /// Scan setup, Start/Stop, logging, monitor and demo mode (issue 8), with the stand-in
+    /// Scan setup, Start/Stop, logging, monitor and demo mode, with the stand-in
     /// instrument: channels 101 (gain 2, offset 1) and 102 (gain -3, offset 0.5) scaled, 103 on
     /// without scale, every 0.2 s.
     /// </summary>

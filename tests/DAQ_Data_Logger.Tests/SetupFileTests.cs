@@ -11,7 +11,7 @@ using Xunit;
 namespace DAQ_Data_Logger.Tests
 {
     /// <summary>
-    /// Save to Excel, parameter Save/Load, Copy/Paste, language and About (issue 11), with the
+    /// Save to Excel, parameter Save/Load, Copy/Paste, language and About, with the
     /// stand-in instrument: one DM301 card, channel 101 reading 1.5, 2.5, 3.5.
     /// </summary>
     public class SetupFileTests
