@@ -367,7 +367,7 @@ namespace DAQ_Data_Logger
                     // Resould of event register
                     data_temp2 = System.Convert.ToInt32(rspstr1);
                 }
-                catch (Exception exception)
+                catch (Exception)
                 {
                     Global.ScanStartFlag[0] = false;
                     Global.ScanPauseFlag[0] = false;
