@@ -2628,12 +2628,10 @@ namespace DAQ_Data_Logger
                     case 2:
                         try
                         {
-                            // Side effect of a language switch: for an instrument whose start mode
-                            // is "at time" (2), the start picker is reset to the current time. The
-                            // stored start and end times are then recomputed from it. Example:
-                            // with a 1 h 30 m 0 s duration at 10:00:00, the start becomes 10:00:00
-                            // and the end 11:30:00.
-                            ScanStart1DateTimePicker.Value = DateTime.Now;
+                            // For an instrument whose start mode is "at time" (2), the stored start
+                            // and end times are recomputed from the start picker, which keeps the
+                            // user's time. Example: with a 1 h 30 m 0 s duration and 10:00:00 in
+                            // the picker, the start is 10:00:00 and the end 11:30:00.
                             // Text is compared with null, not checked for emptiness, so the
                             // recompute below runs whenever Text is non-null.
                             if (ScanStart1DateTimePicker.Text != null)
@@ -2718,9 +2716,8 @@ namespace DAQ_Data_Logger
                     case 2:
                         try
                         {
-                            // Same reset as instrument 1: switching language moves instrument 2's
-                            // scheduled start to now and its end to now plus the duration.
-                            ScanStart2DateTimePicker.Value = DateTime.Now;
+                            // Same as instrument 1: instrument 2's start is taken from its picker
+                            // and its end is the start plus the duration.
                             if (ScanStart2DateTimePicker.Text != null)
                             {
                                 Global.DataLogStartTime[1] = ScanStart2DateTimePicker.Value;
@@ -2783,9 +2780,8 @@ namespace DAQ_Data_Logger
                     case 2:
                         try
                         {
-                            // Switching language moves instrument 3's scheduled start to now and
-                            // its end to now plus the duration.
-                            ScanStart3DateTimePicker.Value = DateTime.Now;
+                            // Instrument 3's start is taken from its picker and its end is the
+                            // start plus the duration.
                             if (ScanStart3DateTimePicker.Text != null)
                             {
                                 Global.DataLogStartTime[2] = ScanStart3DateTimePicker.Value;
@@ -2847,9 +2843,8 @@ namespace DAQ_Data_Logger
                     case 2:
                         try
                         {
-                            // Switching language moves instrument 4's scheduled start to now and
-                            // its end to now plus the duration.
-                            ScanStart4DateTimePicker.Value = DateTime.Now;
+                            // Instrument 4's start is taken from its picker and its end is the
+                            // start plus the duration.
                             if (ScanStart4DateTimePicker.Text != null)
                             {
                                 Global.DataLogStartTime[3] = ScanStart4DateTimePicker.Value;

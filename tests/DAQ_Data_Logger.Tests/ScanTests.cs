@@ -240,6 +240,10 @@ namespace DAQ_Data_Logger.Tests
                     app.Get<RadioButton>("ScanStartAtTime1RadioButton").Checked = true;
                     DateTime at = DateTime.Now.AddSeconds(3);
                     app.Get<DateTimePicker>("ScanStart1DateTimePicker").Value = at;
+                    // A language switch keeps the time set.
+                    app.Click("englishToolStripMenuItem_Click");
+                    Assert.True(app.WaitFor(() => !Global.LanguareRefreshOnceFlag));
+                    Assert.Equal(at, app.Get<DateTimePicker>("ScanStart1DateTimePicker").Value);
 
                     app.Click("toolStripStartButton_Click");
                     Assert.True(app.WaitFor(() => Status(app) == "Wait Start", 2));
