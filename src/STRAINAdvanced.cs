@@ -2189,16 +2189,16 @@ namespace DAQ_Data_Logger
 
 
         /// <summary>
-        /// The allowed range depends on Sense: 0.5 to 5 for Bridge and 80 to 1100 ohms for Direct,
-        /// both inclusive. Any failure resets the text to "2.000" for Bridge or "120.00" for
-        /// Direct. Only the text box is checked here.
+        /// The allowed range depends on Sense: 0 to 0.5 (Poisson ratio) for Bridge and 80 to 1100
+        /// ohms for Direct, both inclusive. Any failure resets the text to "+0.5000" for Bridge or
+        /// "120.00" for Direct. Only the text box is checked here.
         /// </summary>
         private void PoisRatioTextBox_Leave(object sender, EventArgs e)
         {
             double dd = 0;
             string s;
-            double limit_max = 5;
-            double limit_min = 0.5;
+            double limit_max = 0.5;
+            double limit_min = 0;
             try
             {
                 dd = double.Parse(PoisRatioTextBox.Text, new CultureInfo("en-US"));
@@ -2208,8 +2208,8 @@ namespace DAQ_Data_Logger
                 // at that moment.
                 if (SenseComboBox.SelectedIndex == 0)
                 {
-                    limit_max = 5;
-                    limit_min = 0.5;
+                    limit_max = 0.5;
+                    limit_min = 0;
                 }
                 else
                 {
@@ -2235,19 +2235,19 @@ namespace DAQ_Data_Logger
                         switch (Global.Languare)//判斷當下字串語言
                         {
                             case 1://繁體中文
-                                s = "輸入範圍為 0.5 ~ 5.0(應變係數)";
+                                s = "輸入範圍為 0 ~ 0.5(泊松比)";
                                 break;
                             case 2://簡體中文
-                                s = "输入范围为 0.5 ~ 5.0(应变系数)";
+                                s = "输入范围为 0 ~ 0.5(泊松比)";
                                 break;
                             case 0://英語
                             default:
-                                s = "Input Range is  0.5 ~ 5.0(GageFactor)";
+                                s = "Input Range is  0 ~ 0.5(PoisRatio)";
                                 break;
                         }
 
                         MessageBox.Show(s);
-                        PoisRatioTextBox.Text = "2.000";
+                        PoisRatioTextBox.Text = "+0.5000";
                     }
                     else
                     {
@@ -2286,7 +2286,7 @@ namespace DAQ_Data_Logger
                 }
                 if (SenseComboBox.SelectedIndex == 0)
                 {
-                    PoisRatioTextBox.Text = "2.000";
+                    PoisRatioTextBox.Text = "+0.5000";
                 }
                 else
                 {
@@ -2310,7 +2310,7 @@ namespace DAQ_Data_Logger
                 }
                 if (SenseComboBox.SelectedIndex == 0)
                 {
-                    PoisRatioTextBox.Text = "2.000";
+                    PoisRatioTextBox.Text = "+0.5000";
                 }
                 else
                 {

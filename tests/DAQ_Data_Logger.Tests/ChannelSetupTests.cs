@@ -221,10 +221,15 @@ namespace DAQ_Data_Logger.Tests
                     shown = gage.Text;
                     gage.Text = "4.5";
                     App.Call(dialog, "GageFactorTextBox_Leave", gage, EventArgs.Empty);
+                    // A bridge's Poisson ratio of 0.3 is taken.
+                    var poisson = App.Get<TextBox>(dialog, "PoisRatioTextBox");
+                    poisson.Text = "0.3";
+                    App.Call(dialog, "PoisRatioTextBox_Leave", poisson, EventArgs.Empty);
                 }, "OkButton"));
                 Assert.Equal("2.000", shown);
                 Assert.Single(app.Messages, m => m.Contains("Input Range is  0.5 ~ 5.0(GageFactor)"));
                 Assert.Equal(4.5, Global.ScanSlot1ChannelParameter[0, 0].StrainGageFactor);
+                Assert.Equal(0.3, Global.ScanSlot1ChannelParameter[0, 0].StrainPoissonRatio);
                 Assert.DoesNotContain(app.Messages, m => m.StartsWith("ERROR"));
             }
         }
