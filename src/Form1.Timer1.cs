@@ -97,10 +97,12 @@ namespace DAQ_Data_Logger
 
 
                     // The graph, histogram and grid for this instrument are emptied, so no data
-                    // from before the disconnect is left on screen.
+                    // from before the disconnect is left on screen. ClearDataGridView1 empties
+                    // only the save table, so the grid's own table is emptied here too.
                     ClearGraphicData1(0);
                     ClearHistogramData1(0);
                     ClearDataGridView1(true);
+                    ScanDataTable[0].Rows.Clear();
                     GraphViewToolClear1(false);
                     HistogramViewToolClear1(true);
                 }
@@ -136,6 +138,7 @@ namespace DAQ_Data_Logger
                     ClearGraphicData2(1);
                     ClearHistogramData2(1);
                     ClearDataGridView2(true);
+                    ScanDataTable[1].Rows.Clear();
                     GraphViewToolClear2(false);
                     HistogramViewToolClear2(true);
                 }
@@ -170,6 +173,7 @@ namespace DAQ_Data_Logger
                     ClearGraphicData3(1);
                     ClearHistogramData3(1);
                     ClearDataGridView3(true);
+                    ScanDataTable[2].Rows.Clear();
                     GraphViewToolClear3(false);
                     HistogramViewToolClear3(true);
                 }
@@ -204,6 +208,7 @@ namespace DAQ_Data_Logger
                     ClearGraphicData4(1);
                     ClearHistogramData4(1);
                     ClearDataGridView4(true);
+                    ScanDataTable[3].Rows.Clear();
                     GraphViewToolClear4(false);
                     HistogramViewToolClear4(true);
                 }

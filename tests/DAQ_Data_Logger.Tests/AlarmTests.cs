@@ -188,6 +188,13 @@ namespace DAQ_Data_Logger.Tests
 
                 app.Click("InstrumentAllStoptoolStripButton_Click", multi);
                 Assert.True(app.WaitFor(() => !Global.ScanStartFlag[0] && !Global.ScanStartFlag[1], 10));
+
+                // Connect again with one instrument: instrument 2 is disconnected and its grid emptied.
+                var grid = app.Get<DataGridView>("ScanData2dataGridView");
+                Assert.NotEqual(0, grid.RowCount);
+                app.Connect(1);
+                Assert.True(app.WaitFor(() => !Global.ConnectFlag[1] && !Global.FirstDisConnectFlag[1]));
+                Assert.Equal(0, grid.RowCount);
             }
         }
 
