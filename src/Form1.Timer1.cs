@@ -792,12 +792,14 @@ namespace DAQ_Data_Logger
                     if (Global.DemoTest == false)
                     {
                         // This is the same disconnect and monitor-notice handling as the
-                        // single-instrument path, here for instrument 1.
+                        // single-instrument path, here for instrument 1. The toolbar's Stop button
+                        // is hidden with several instruments, so a click on it would be ignored:
+                        // the stop goes through the instrument's own multi-control stop request.
                         if (Global.DisConnectOnceFlag[0] == true)//儀器意外斷線
                         {
                             if (Global.ScanStartFlag[0] == true)
                             {
-                                toolStripStopButton.PerformClick();
+                                Global.MultiStopSendFlag[0] = true;
                             }
 
                             if ((Global.ScanMonitorEnableFlag[0] == true) && (Global.ScanMonitorChannelOffOnceFlag[0] == false))
@@ -881,7 +883,7 @@ namespace DAQ_Data_Logger
                         {
                             if (Global.ScanStartFlag[1] == true)
                             {
-                                toolStripStopButton.PerformClick();
+                                Global.MultiStopSendFlag[1] = true;
                             }
 
                             if ((Global.ScanMonitorEnableFlag[1] == true) && (Global.ScanMonitorChannelOffOnceFlag[1] == false))
@@ -964,7 +966,7 @@ namespace DAQ_Data_Logger
                         {
                             if (Global.ScanStartFlag[2] == true)
                             {
-                                toolStripStopButton.PerformClick();
+                                Global.MultiStopSendFlag[2] = true;
                             }
 
                             if ((Global.ScanMonitorEnableFlag[2] == true) && (Global.ScanMonitorChannelOffOnceFlag[2] == false))
@@ -1046,7 +1048,7 @@ namespace DAQ_Data_Logger
                         {
                             if (Global.ScanStartFlag[3] == true)
                             {
-                                toolStripStopButton.PerformClick();
+                                Global.MultiStopSendFlag[3] = true;
                             }
 
                             if ((Global.ScanMonitorEnableFlag[3] == true) && (Global.ScanMonitorChannelOffOnceFlag[3] == false))
